@@ -1,0 +1,242 @@
+using System;
+using System.Collections.Generic;
+using System.Runtime.Serialization;
+
+namespace SelviTix.DPTS.Modules.Protocol.IEC61850
+{
+    /// <summary>
+    /// Only the [DataMember] fields below are serialized. The properties are plain pass-throughs
+    /// and are not part of the contract.
+    /// </summary>
+    [DataContract]
+    public class GOOSEMessage : ICloneable, IDisposable
+    {
+        #region Members
+
+        [DataMember]
+        protected DataPhyComAddr mAddress;
+        [DataMember]
+        protected DataObjectReference mDataSet;
+        [DataMember]
+        protected DataVisibleString129 mGooseId;
+        [DataMember]
+        protected DataObjectReference mObjectReference;
+        [DataMember]
+        protected DataTimeStamp mTimeStamp;
+        [DataMember]
+        protected DataInt32U mStatusNumber;
+        [DataMember]
+        protected DataInt32U mSequenceNumber;
+        [DataMember]
+        protected DataInt32U mTimeAllowedToLive;
+        [DataMember]
+        protected DataBoolean mSimulationFlag;
+        [DataMember]
+        protected DataBoolean mSimulationBit;
+        [DataMember]
+        protected DataInt32U mConfigurationRevision;
+        [DataMember]
+        protected DataBoolean mNeedsCommissioning;
+        [DataMember]
+        protected DataInt16U mNumberOfDataSetEntries;
+        [DataMember]
+        protected DataInt16U mReserved1;
+        [DataMember]
+        protected DataInt16U mReserved2;
+        [DataMember]
+        protected DataInt16U mEtherType;
+        [DataMember]
+        protected List<DataValue> mAllData;
+        [DataMember]
+        protected DateTime mReceived;
+        #endregion
+
+        #region Properties & Indexers
+
+        public DataPhyComAddr Address
+        {
+            get { return mAddress; }
+            set { mAddress = value; }
+        }
+        public DataObjectReference DatSet
+        {
+            get { return mDataSet; }
+            set { mDataSet = value; }
+        }
+        public DataVisibleString129 GoID
+        {
+            get { return mGooseId; }
+            set { mGooseId = value; }
+        }
+        public DataObjectReference GoCBRef
+        {
+            get { return mObjectReference; }
+            set { mObjectReference = value; }
+        }
+        public DataTimeStamp TimeStamp
+        {
+            get { return mTimeStamp; }
+            set { mTimeStamp = value; }
+        }
+        public DataInt32U StNum
+        {
+            get { return mStatusNumber; }
+            set { mStatusNumber = value; }
+        }
+        public DataInt32U SqNum
+        {
+            get { return mSequenceNumber; }
+            set { mSequenceNumber = value; }
+        }
+        public DataInt32U TimeAllowedToLive
+        {
+            get { return mTimeAllowedToLive; }
+            set { mTimeAllowedToLive = value; }
+        }
+        public DataBoolean SimulationFlag
+        {
+            get { return mSimulationFlag; }
+            set { mSimulationFlag = value; }
+        }
+        public DataBoolean SimulationBit
+        {
+            get { return mSimulationBit; }
+            set { mSimulationBit = value; }
+        }
+        public DataInt32U ConfRev
+        {
+            get { return mConfigurationRevision; }
+            set { mConfigurationRevision = value; }
+        }
+        public DataBoolean NdsCom
+        {
+            get { return mNeedsCommissioning; }
+            set { mNeedsCommissioning = value; }
+        }
+        public DataInt16U NumDatSetEntries
+        {
+            get { return mNumberOfDataSetEntries; }
+            set { mNumberOfDataSetEntries = value; }
+        }
+        public DataInt16U Reserved1
+        {
+            get { return mReserved1; }
+            set { mReserved1 = value; }
+        }
+        public DataInt16U Reserved2
+        {
+            get { return mReserved2; }
+            set { mReserved2 = value; }
+        }
+        public DataInt16U EtherType
+        {
+            get { return mEtherType; }
+            set { mEtherType = value; }
+        }
+        public List<DataValue> AllData
+        {
+            get { return mAllData; }
+            set { mAllData = value; }
+        }
+        public DateTime Received
+        {
+            get { return mReceived; }
+            set { mReceived = value; }
+        }
+        #endregion
+
+        #region Construction & Initialization
+
+        public GOOSEMessage()
+        {
+
+        }
+
+        /// <summary>
+        /// Deep copy: every member is rebuilt through its copy constructor, so changes to the copy
+        /// never reach this message. Address, EtherType and TimeStamp may be null and stay null in
+        /// the copy. The other members are passed on unchecked. AllData must not be null, or the
+        /// foreach throws NullReferenceException.
+        /// </summary>
+        public object Clone()
+        {
+            var x = new GOOSEMessage();
+            if (Address != null)
+            {
+                x.Address = new DataPhyComAddr(Address);
+            }
+            x.AllData = new List<DataValue>();
+            foreach (var item in AllData)
+            {
+                // Holding the element in a dynamic binds Clone at run time against the element's
+                // actual type, so a derived value's own Clone is used rather than one chosen for
+                // DataValue.
+                Type type = item.GetType();
+                dynamic d = Convert.ChangeType(item, type);
+                // Add also binds at run time, so the object returned by Clone must convert to
+                // DataValue.
+                x.AllData.Add(d.Clone());
+            }
+            x.ConfRev = new DataInt32U(ConfRev);
+            x.DatSet = new DataObjectReference(DatSet);
+            x.GoCBRef = new DataObjectReference(GoCBRef);
+            x.GoID = new DataVisibleString129(GoID);
+            x.NdsCom = new DataBoolean(NdsCom);
+            x.NumDatSetEntries = new DataInt16U(NumDatSetEntries);
+            // Only the ticks are carried over, so the copy's Kind is Unspecified whatever the
+            // source's was.
+            x.Received = new DateTime(Received.Ticks);
+            x.SimulationFlag = new DataBoolean(SimulationFlag);
+            x.SimulationBit = new DataBoolean(SimulationBit);
+            x.SqNum = new DataInt32U(SqNum);
+            x.StNum = new DataInt32U(StNum);
+            x.TimeAllowedToLive = new DataInt32U(TimeAllowedToLive);
+            x.Reserved1 = new DataInt16U(Reserved1);
+            x.Reserved2 = new DataInt16U(Reserved2);
+            if(EtherType != null)
+            {
+                x.EtherType = new DataInt16U(EtherType);
+            }
+            if (TimeStamp != null)
+            {
+                x.TimeStamp = new DataTimeStamp(TimeStamp);
+            }
+            return x;
+        }
+
+        /// <summary>
+        /// The finalizer passes false, so an override must not touch other managed objects on that
+        /// path.
+        /// </summary>
+        ~GOOSEMessage()
+        {
+            this.Dispose(false);
+        }
+
+        bool disposed = false;
+        /// <summary>
+        /// The flag makes repeated calls no-ops. SuppressFinalize stops the finalizer from running
+        /// Dispose(false) after an explicit Dispose.
+        /// </summary>
+        public void Dispose()
+        {
+            if (disposed == false)
+            {
+                this.Dispose(true);
+                GC.SuppressFinalize(this);
+                disposed = true;
+            }
+        }
+
+        /// <summary>
+        /// Empty here. Subclasses override it to release their resources. disposing is true from
+        /// Dispose and false from the finalizer.
+        /// </summary>
+        protected virtual void Dispose(bool disposing)
+        {
+
+        }
+
+        #endregion
+    }
+}
