@@ -215,7 +215,7 @@ namespace SelviTix.DPTS
                 
                 foreach (string file in Directory.GetFiles(path, string.Format("*.{0}", SuiteFileExtension)))
                 {
-                    string fileName = file.Substring(file.LastIndexOf('\\') + 1);
+                    string fileName = Path.GetFileName(file);
                     // Strips the six characters of ".suite", so "C:\S\demo.suite" gets the key
                     // "demo".
                     fileName = fileName.Substring(0, fileName.Length - 6);
