@@ -295,8 +295,7 @@ namespace SelviTix.DPTS.Modules.Protocol.IEC61850
 
 		/// <summary>
 		/// Copies field by field through the property setters. A new field must be added here too
-		/// or clones will quietly fall back to its default. NetworkAdapter is not copied, so a
-		/// clone keeps an empty adapter string.
+		/// or clones will quietly fall back to its default.
 		/// </summary>
 		object ICloneable.Clone()
 		{
@@ -309,6 +308,7 @@ namespace SelviTix.DPTS.Modules.Protocol.IEC61850
 							MaxNestingLevel = mMaxNestingLevel,
 							RequestTimeout = mRequestTimeout,
 							ServerName = mServerName,
+							NetworkAdapter = mNetworkAdapter,
 							RemoteIP = mRemoteIP,
 							RemotePort = mRemotePort,
 							RemoteTSelector = mRemoteTSelector,

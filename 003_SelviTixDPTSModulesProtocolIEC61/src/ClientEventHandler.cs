@@ -1,5 +1,3 @@
-using SelviTix.DPTS.Modules.Protocol.IEC61850.InterfaceData;
-
 namespace SelviTix.DPTS.Modules.Protocol.IEC61850
 {
     /// <summary>

@@ -47,12 +47,12 @@ namespace SelviTix.DPTS.Modules.Protocol.IEC61850
 
 			if (position[1] == '1')
 			{
-				tempfields |= FlagsDoublePointPosition.Off;
+				tempfields |= FlagsDoublePointPosition.On;
 			}
 
 			if (position[2] == '1')
 			{
-				tempfields |= FlagsDoublePointPosition.On;
+				tempfields |= FlagsDoublePointPosition.Off;
 			}
 
 			if (position[3] != ']')

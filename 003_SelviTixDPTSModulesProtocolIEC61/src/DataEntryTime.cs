@@ -35,9 +35,9 @@ namespace SelviTix.DPTS.Modules.Protocol.IEC61850
         /// </summary>
         public DataEntryTime(DateTime dateTime)
         {
-            // The difference keeps the time of day, so only its whole Days count is kept and the
-            // time of day is taken from the clock fields below.
-            TimeSpan diff = dateTime.Subtract(Epoch());
+            // Whole days from the epoch to the date's midnight, so a time before 1984 counts back
+            // a whole day; the time of day is taken from the clock fields below.
+            TimeSpan diff = dateTime.Date.Subtract(Epoch());
             mDaysSinceEpoch = diff.Days;
             // Milliseconds since midnight, e.g. 01:02:03.004 gives 3600000 + 120000 + 3000 + 4 =
             // 3723004.

@@ -14,6 +14,7 @@ namespace SelviTix.DPTS.Modules.Protocol.IEC61850
     [KnownType(typeof(DataSBOClasses))]
     [KnownType(typeof(DataModeBehaviour))]
     [KnownType(typeof(DataHealth))]
+    [KnownType(typeof(DataError))]
     public class DataEnumerated : DataInteger
     {
         public DataEnumerated() 

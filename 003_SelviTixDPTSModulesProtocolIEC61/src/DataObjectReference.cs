@@ -157,7 +157,12 @@ namespace SelviTix.DPTS.Modules.Protocol.IEC61850
             }
 
             // After the logical device the separator is '.', and before it the separator is '/'.
-            if (objectReference.mValue.Contains("/"))
+            if (objectReference.mValue.EndsWith("/"))
+            {
+                result = new DataObjectReference(objectReference.mValue + objectName.Value);
+                result.FunctionalConstraint = objectReference.FunctionalConstraint;
+            }
+            else if (objectReference.mValue.Contains("/"))
             {
                 if (objectReference.mValue.EndsWith("."))
                 {
@@ -169,11 +174,6 @@ namespace SelviTix.DPTS.Modules.Protocol.IEC61850
                     result = new DataObjectReference(objectReference.mValue + "." + objectName.Value);
                     result.FunctionalConstraint = objectReference.FunctionalConstraint;
                 }
-            }
-            else if (objectReference.mValue.EndsWith("/"))
-            {
-                result = new DataObjectReference(objectReference.mValue + objectName.Value);
-                result.FunctionalConstraint = objectReference.FunctionalConstraint;
             }
             else
             {
@@ -353,7 +353,7 @@ namespace SelviTix.DPTS.Modules.Protocol.IEC61850
                 if (this.IsNonPersistentDataSet())
                 {
                     // The '@' marker is removed from the name.
-                    return new ObjectName(NameScope.aa_specific, this.mValue.Substring(1));
+                    return new ObjectName(NameScope.AASpecific, this.mValue.Substring(1));
                 }
                 else
                 {
@@ -361,13 +361,13 @@ namespace SelviTix.DPTS.Modules.Protocol.IEC61850
                     {
                         // The domain is the part before the first '/', and '.' becomes '$' after
                         // it, e.g. "LD/LLN0.Mod" gives domain "LD" with item "LLN0$Mod".
-                        return new ObjectName(NameScope.domain_specific, mValue.Substring(mValue.IndexOf('/') + 1).Replace('.', '$'), mValue.Substring(0, mValue.IndexOf('/')));
+                        return new ObjectName(NameScope.DomainSpecific, mValue.Substring(mValue.IndexOf('/') + 1).Replace('.', '$'), mValue.Substring(0, mValue.IndexOf('/')));
                     }
                     else
                     {
                         // Without a '/' the whole path goes into the third argument, with the
                         // second left empty.
-                        return new ObjectName(NameScope.domain_specific, "", mValue.Replace('.', '$'));
+                        return new ObjectName(NameScope.DomainSpecific, "", mValue.Replace('.', '$'));
 
                     }
                 }
@@ -429,10 +429,10 @@ namespace SelviTix.DPTS.Modules.Protocol.IEC61850
                 }
                 int indexStart = funcConstraintAndIndex.IndexOf('[');
                 // Handles an index followed by an FC, as in "x[0] [ST]".
-                if (indexStart > 0 && Char.IsDigit(funcConstraintAndIndex[indexStart + 1]))
+                if (indexStart > 0 && !Char.IsDigit(funcConstraintAndIndex[indexStart + 1]))
                 {
                     FunctionalConstraint = funcConstraintAndIndex.Substring(indexStart + 1, 2);
-                    ValueWithoutFC = funcConstraintAndIndex.Substring(0, indexStart);
+                    ValueWithoutFC = objectReference.Substring(0, funcConstraintStart + 1 + indexStart);
                 }
             }
             return this;

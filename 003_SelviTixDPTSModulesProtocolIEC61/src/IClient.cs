@@ -841,7 +841,7 @@ namespace SelviTix.DPTS.Modules.Protocol.IEC61850
         /// <param name="attributeValues"></param>
         /// <returns>The value that returns represents the post-execution state of the service</returns>
         [OperationContract]
-        ServiceResult GetFileAttributeValues(DataVisibleString255 fileName, out FileAttributes[] attributeValues);
+        ServiceResult GetFileAttributeValues(DataVisibleString255 fileName, out MMS.FileAttributes[] attributeValues);
 
         /// <summary>
         /// DeleteFile deletes a file on the server

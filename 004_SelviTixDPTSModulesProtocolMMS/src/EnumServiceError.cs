@@ -313,6 +313,8 @@ namespace SelviTix.DPTS.Modules.Protocol.MMS
         [EnumMember()]
         RejectPdu_ConcludeErrorPdu_ValueOutOfRange,
         [EnumMember()]
-        RejectPdu_ConcludeErrorPDU_InvalidCode
+        RejectPdu_ConcludeErrorPDU_InvalidCode,
+        [EnumMember()]
+        OtherError
     }
 }

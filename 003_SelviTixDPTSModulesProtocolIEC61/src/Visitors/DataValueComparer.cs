@@ -390,12 +390,9 @@ namespace SelviTix.DPTS.Modules.Protocol.IEC61850.Visitors
 			VisitingDataEnumerated(host);
 		}
 
-		/// <summary>
-		/// Calls itself.
-		/// </summary>
 		public void VisitingDataError(DataError host)
 		{
-			VisitingDataError(host);
+			VisitingDataEnumerated(host);
 		}
 
 		public void VisitingDataSinglePointPosition(DataSinglePointPosition host)
@@ -412,10 +409,10 @@ namespace SelviTix.DPTS.Modules.Protocol.IEC61850.Visitors
 		public void VisitingDataPhyComAddr(DataPhyComAddr host)
 		{
 			// The four Equals calls below overwrite both _valueRef and _result, so _valueRef is
-			// saved here and restored afterward.
+			// saved here, read from the saved copy, and restored afterward.
 			DataValue val = _valueRef;
-			if (!Equals(host.DestAddr, (_valueRef as DataPhyComAddr).DestAddr) || !Equals(host.APPID, (_valueRef as DataPhyComAddr).APPID) ||
-			    !Equals(host.Priority, (_valueRef as DataPhyComAddr).Priority) || !Equals(host.VID, (_valueRef as DataPhyComAddr).VID))
+			if (!Equals(host.DestAddr, (val as DataPhyComAddr).DestAddr) || !Equals(host.APPID, (val as DataPhyComAddr).APPID) ||
+			    !Equals(host.Priority, (val as DataPhyComAddr).Priority) || !Equals(host.VID, (val as DataPhyComAddr).VID))
 			{
 				_result = false;
 			}
