@@ -965,7 +965,7 @@ namespace DALLEVIK.i61850
                 this.m_objManager = objManager;
             }
 
-            private unsafe dallevik.NativeString* strValue;
+            private unsafe dallevik.NativeBuffer* strValue;
             [HandleProcessCorruptedStateExceptions]
             protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
             {

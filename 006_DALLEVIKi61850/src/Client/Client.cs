@@ -6,7 +6,6 @@ using System.Security.Permissions;
 
 using DALLEVIK.i61850.Common;
 using DALLEVIK.i61850.Model;
-using DALLEVIK.i61850.ACSI;
 using DALLEVIK.i61850.EnumDefs;
 using DALLEVIK.i61850.Client;
 

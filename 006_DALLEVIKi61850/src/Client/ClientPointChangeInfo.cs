@@ -3,7 +3,6 @@ using System.Runtime.InteropServices;
 
 using DALLEVIK.i61850.Common;
 using DALLEVIK.i61850.Model;
-using DALLEVIK.i61850.ACSI;
 using DALLEVIK.i61850.EnumDefs;
 
 namespace DALLEVIK.i61850.Client

@@ -23,7 +23,7 @@ namespace DALLEVIK.i61850.Common
         /// <summary>A wrapped dallevik::BatSring.</summary>
         internal dallevik.BitString* m_bitString;
         /// <summary>Character String to be presented to user.</summary>
-        internal dallevik.DallevikString* m_strValue;
+        internal dallevik.NativeBuffer* m_strValue;
 
         #region Dispose
 

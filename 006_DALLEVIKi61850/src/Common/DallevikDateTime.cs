@@ -26,7 +26,7 @@ namespace DALLEVIK.i61850.Common
         /// <summary>A wrapped dallevik61850::DateTime.</summary>
         internal dallevik61850.DateTime* m_dallevikDateTime;
         /// <summary>Character String to be presented to user.</summary>
-        internal dallevik.DallevikString* m_timeAsString;
+        internal dallevik.NativeBuffer* m_timeAsString;
       
         /// <summary>
         /// Add seconds

@@ -29,7 +29,7 @@ namespace DALLEVIK.i61850.Common
         ///<summary>Pointer to the dallevik61850::Node</summary>
         protected dallevik61850.Node* m_pNode;
         ///<summary>Character String of the full name of the Node</summary>
-        protected dallevik.DallevikString* m_fullName;
+        protected dallevik.NativeBuffer* m_fullName;
         ///<summary>A List of child Nodes. </summary>
         protected List<Node> m_children;
         ///<summary>A Client generic tag.</summary>

@@ -55,308 +55,308 @@ namespace DALLEVIK.i61850.Common
                     return value;
                 }
                 // Node not in object map, much be a new one, so create a new object.
-                if (NodeType.IsEnumType(pNode))
+                if (dallevik61850.NodeType.IsEnumType(pNode))
                 {
                     value = new EnumType();
                 }
-                else if (NodeType.Isi61850RootNode(pNode))
+                else if (dallevik61850.NodeType.Isi61850RootNode(pNode))
                 {
                     value = new i61850RootNode();
                 }
-                else if (NodeType.IsDataSet(pNode))
+                else if (dallevik61850.NodeType.IsDataSet(pNode))
                 {
                     value = new DataSet();
                 }
-                else if (NodeType.IsDataSetMember(pNode))
+                else if (dallevik61850.NodeType.IsDataSetMember(pNode))
                 {
                     value = new DataSetMember();
                 }
-                else if (NodeType.IsGOOSEControl(pNode))
+                else if (dallevik61850.NodeType.IsGOOSEControl(pNode))
                 {
                     value = new GOOSEControl();
                 }
-                else if (NodeType.IsLogControl(pNode))
+                else if (dallevik61850.NodeType.IsLogControl(pNode))
                 {
                     value = new LogControl();
                 }
-                else if (NodeType.IsClientMmsDevice(pNode)
-                         || NodeType.IsServerMmsDevice(pNode))
+                else if (dallevik61850.NodeType.IsClientMmsDevice(pNode)
+                         || dallevik61850.NodeType.IsServerMmsDevice(pNode))
                 {
                     value = new SampledValueControl();
                 }
-                else if (NodeType.IsLogicalDevice(pNode))
+                else if (dallevik61850.NodeType.IsLogicalDevice(pNode))
                 {
                     value = new LogicalDevice();
                 }
-                else if (NodeType.IsLogicalNode0(pNode))
+                else if (dallevik61850.NodeType.IsLogicalNode0(pNode))
                 {
                     value = new LogicalNode0();
                 }
-                else if (NodeType.IsLogicalNode(pNode))
+                else if (dallevik61850.NodeType.IsLogicalNode(pNode))
                 {
                     value = new LogicalNode();
                 }
-                else if (NodeType.IsReportControl(pNode))
+                else if (dallevik61850.NodeType.IsReportControl(pNode))
                 {
                     value = new ReportControl();
                 }
-                else if (NodeType.IsSettingControl(pNode))
+                else if (dallevik61850.NodeType.IsSettingControl(pNode))
                 {
                     value = new SettingControl();
                 }
-                else if (NodeType.IsDataAttribute(pNode))
+                else if (dallevik61850.NodeType.IsDataAttribute(pNode))
                 {
                     value = new DataAttribute();
                 }
-                else if (NodeType.IsDataObject(pNode))
+                else if (dallevik61850.NodeType.IsDataObject(pNode))
                 {
                     value = new DataObject();
                 }
-                else if (NodeType.IsLog(pNode))
+                else if (dallevik61850.NodeType.IsLog(pNode))
                 {
                     value = new Log();
                 }
-                else if (NodeType.IsAccessPoint(pNode))
+                else if (dallevik61850.NodeType.IsAccessPoint(pNode))
                 {
                     value = new AccessPoint();
                 }
-                else if (NodeType.IsAPServer(pNode))
+                else if (dallevik61850.NodeType.IsAPServer(pNode))
                 {
                     value = new APServer();
                 }
-                else if (NodeType.IsAssociation(pNode))
+                else if (dallevik61850.NodeType.IsAssociation(pNode))
                 {
                     value = new Association();
                 }
-                else if (NodeType.IsClientLN(pNode))
+                else if (dallevik61850.NodeType.IsClientLN(pNode))
                 {
                     value = new ClientLN();
                 }
-                else if (NodeType.IsCommunication(pNode))
+                else if (dallevik61850.NodeType.IsCommunication(pNode))
                 {
                     value = new Communication();
                 }
-                else if (NodeType.IsConnectedAP(pNode))
+                else if (dallevik61850.NodeType.IsConnectedAP(pNode))
                 {
                     value = new ConnectedAP();
                 }
-                else if (NodeType.IsGOOSESecurity(pNode))
+                else if (dallevik61850.NodeType.IsGOOSESecurity(pNode))
                 {
                     value = new GOOSESecurity();
                 }
-                else if (NodeType.IsSMVSecurity(pNode))
+                else if (dallevik61850.NodeType.IsSMVSecurity(pNode))
                 {
                     value = new SMVSecurity();
                 }
-                else if (NodeType.IsGSE(pNode))
+                else if (dallevik61850.NodeType.IsGSE(pNode))
                 {
                     value = new GSE();
                 }
-                else if (NodeType.IsHeader(pNode))
+                else if (dallevik61850.NodeType.IsHeader(pNode))
                 {
                     value = new Header();
                 }
-                else if (NodeType.IsExtRef(pNode))
+                else if (dallevik61850.NodeType.IsExtRef(pNode))
                 {
                     value = new ExtRef();
                 }
-                else if (NodeType.IsLogic(pNode))
+                else if (dallevik61850.NodeType.IsLogic(pNode))
                 {
                     value = new Logic();
                 }
-                else if (NodeType.IsLogicRef(pNode))
+                else if (dallevik61850.NodeType.IsLogicRef(pNode))
                 {
                     value = new LogicRef();
                 }
-                else if (NodeType.IsHeaderHistory(pNode))
+                else if (dallevik61850.NodeType.IsHeaderHistory(pNode))
                 {
                     value = new HeaderHistory();
                 }
-                else if (NodeType.IsAddress(pNode))
+                else if (dallevik61850.NodeType.IsAddress(pNode))
                 {
                     value = new Address();
                 }
-                else if (NodeType.IsAddressP(pNode))
+                else if (dallevik61850.NodeType.IsAddressP(pNode))
                 {
                     value = new AddressP();
                 }
-                else if (NodeType.IsHistoryItem(pNode))
+                else if (dallevik61850.NodeType.IsHistoryItem(pNode))
                 {
                     value = new HistoryItem();
                 }
-                else if (NodeType.IsProtNs(pNode))
+                else if (dallevik61850.NodeType.IsProtNs(pNode))
                 {
                     value = new ProtNs();
                 }
-                else if (NodeType.IsIED(pNode))
+                else if (dallevik61850.NodeType.IsIED(pNode))
                 {
                     value = new IED();
                 }
-                else if (NodeType.IsIEDName(pNode))
+                else if (dallevik61850.NodeType.IsIEDName(pNode))
                 {
                     value = new IEDName();
                 }
-                else if (NodeType.IsInputs(pNode))
+                else if (dallevik61850.NodeType.IsInputs(pNode))
                 {
                     value = new Inputs();
                 }
-                else if (NodeType.IsPhysConn(pNode))
+                else if (dallevik61850.NodeType.IsPhysConn(pNode))
                 {
                     value = new PhysConn();
                 }
-                else if (NodeType.IsRptEnabled(pNode))
+                else if (dallevik61850.NodeType.IsRptEnabled(pNode))
                 {
                     value = new RptEnabled();
                 }
-                else if (NodeType.IsSecurityCert(pNode))
+                else if (dallevik61850.NodeType.IsSecurityCert(pNode))
                 {
                     value = new SecurityCert();
                 }
-                else if (NodeType.IsSMV(pNode))
+                else if (dallevik61850.NodeType.IsSMV(pNode))
                 {
                     value = new SMV();
                 }
-                else if (NodeType.IsText(pNode))
+                else if (dallevik61850.NodeType.IsText(pNode))
                 {
                     value = new Text();
                 }
-                else if (NodeType.IsPrivate(pNode))
+                else if (dallevik61850.NodeType.IsPrivate(pNode))
                 {
                     value = new Private();
                 }
-                else if (NodeType.IsSubNetwork(pNode))
+                else if (dallevik61850.NodeType.IsSubNetwork(pNode))
                 {
                     value = new SubNetwork();
                 }
-                else if (NodeType.IsServices(pNode))
+                else if (dallevik61850.NodeType.IsServices(pNode))
                 {
                     value = new Services();
                 }
-                else if (NodeType.IsServiceDynAssociation(pNode))
+                else if (dallevik61850.NodeType.IsServiceDynAssociation(pNode))
                 {
                     value = new ServiceDynAssociation();
                 }
-                else if (NodeType.IsServiceSettingGroups(pNode))
+                else if (dallevik61850.NodeType.IsServiceSettingGroups(pNode))
                 {
                     value = new ServiceSettingGroups();
                 }
-                else if (NodeType.IsServiceGetDirectory(pNode))
+                else if (dallevik61850.NodeType.IsServiceGetDirectory(pNode))
                 {
                     value = new ServiceGetDirectory();
                 }
-                else if (NodeType.IsServiceGetDataObjectDefinition(pNode))
+                else if (dallevik61850.NodeType.IsServiceGetDataObjectDefinition(pNode))
                 {
                     value = new ServiceGetDataObjectDefinition();
                 }
-                else if (NodeType.IsServiceDataObjectDirectory(pNode))
+                else if (dallevik61850.NodeType.IsServiceDataObjectDirectory(pNode))
                 {
                     value = new ServiceDataObjectDirectory();
                 }
-                else if (NodeType.IsServiceGetDataSetValue(pNode))
+                else if (dallevik61850.NodeType.IsServiceGetDataSetValue(pNode))
                 {
                     value = new ServiceGetDataSetValue();
                 }
-                else if (NodeType.IsServiceSetDataSetValue(pNode))
+                else if (dallevik61850.NodeType.IsServiceSetDataSetValue(pNode))
                 {
                     value = new ServiceSetDataSetValue();
                 }
-                else if (NodeType.IsServiceDataSetDirectory(pNode))
+                else if (dallevik61850.NodeType.IsServiceDataSetDirectory(pNode))
                 {
                     value = new ServiceDataSetDirectory();
                 }
-                else if (NodeType.IsServiceConfDataSet(pNode))
+                else if (dallevik61850.NodeType.IsServiceConfDataSet(pNode))
                 {
                     value = new ServiceConfDataSet();
                 }
-                else if (NodeType.IsServiceDynDataSet(pNode))
+                else if (dallevik61850.NodeType.IsServiceDynDataSet(pNode))
                 {
                     value = new ServiceDynDataSet();
                 }
-                else if (NodeType.IsServiceReadWrite(pNode))
+                else if (dallevik61850.NodeType.IsServiceReadWrite(pNode))
                 {
                     value = new ServiceReadWrite();
                 }
-                else if (NodeType.IsServiceTimerActivatedControl(pNode))
+                else if (dallevik61850.NodeType.IsServiceTimerActivatedControl(pNode))
                 {
                     value = new ServiceTimerActivatedControl();
                 }
-                else if (NodeType.IsServiceConfReportControl(pNode))
+                else if (dallevik61850.NodeType.IsServiceConfReportControl(pNode))
                 {
                     value = new ServiceConfReportControl();
                 }
-                else if (NodeType.IsServiceGetCBValues(pNode))
+                else if (dallevik61850.NodeType.IsServiceGetCBValues(pNode))
                 {
                     value = new ServiceGetCBValues();
                 }
-                else if (NodeType.IsServiceConfLogControl(pNode))
+                else if (dallevik61850.NodeType.IsServiceConfLogControl(pNode))
                 {
                     value = new ServiceConfLogControl();
                 }
-                else if (NodeType.IsServiceReportSettings(pNode))
+                else if (dallevik61850.NodeType.IsServiceReportSettings(pNode))
                 {
                     value = new ServiceReportSettings();
                 }
-                else if (NodeType.IsServiceLogSettings(pNode))
+                else if (dallevik61850.NodeType.IsServiceLogSettings(pNode))
                 {
                     value = new ServiceLogSettings();
                 }
-                else if (NodeType.IsServiceGSESettings(pNode))
+                else if (dallevik61850.NodeType.IsServiceGSESettings(pNode))
                 {
                     value = new ServiceGSESettings();
                 }
-                else if (NodeType.IsServiceSMVSettings(pNode))
+                else if (dallevik61850.NodeType.IsServiceSMVSettings(pNode))
                 {
                     value = new ServiceSMVSettings();
                 }
-                else if (NodeType.IsServiceGSEDir(pNode))
+                else if (dallevik61850.NodeType.IsServiceGSEDir(pNode))
                 {
                     value = new ServiceGSEDir();
                 }
-                else if (NodeType.IsServiceGOOSE(pNode))
+                else if (dallevik61850.NodeType.IsServiceGOOSE(pNode))
                 {
                     value = new ServiceGOOSE();
                 }
-                else if (NodeType.IsServiceGSSE(pNode))
+                else if (dallevik61850.NodeType.IsServiceGSSE(pNode))
                 {
                     value = new ServiceGSSE();
                 }
-                else if (NodeType.IsServiceSMVsc(pNode))
+                else if (dallevik61850.NodeType.IsServiceSMVsc(pNode))
                 {
                     value = new ServiceSMVsc();
                 }
-                else if (NodeType.IsServiceFileHandling(pNode))
+                else if (dallevik61850.NodeType.IsServiceFileHandling(pNode))
                 {
                     value = new ServiceFileHandling();
                 }
-                else if (NodeType.IsServiceClientServices(pNode))
+                else if (dallevik61850.NodeType.IsServiceClientServices(pNode))
                 {
                     value = new ServiceClientServices();
                 }
-                else if (NodeType.IsServiceConfLdName(pNode))
+                else if (dallevik61850.NodeType.IsServiceConfLdName(pNode))
                 {
                     value = new ServiceConfLdName();
                 }
-                else if (NodeType.IsServiceSupSubscription(pNode))
+                else if (dallevik61850.NodeType.IsServiceSupSubscription(pNode))
                 {
                     value = new ServiceSupSubscription();
                 }
-                else if (NodeType.IsServiceConfSigRef(pNode))
+                else if (dallevik61850.NodeType.IsServiceConfSigRef(pNode))
                 {
                     value = new ServiceConfSigRef();
                 }
-                else if (NodeType.IsServiceConfLNs(pNode))
+                else if (dallevik61850.NodeType.IsServiceConfLNs(pNode))
                 {
                     value = new ServiceConfLNs();
                 }
-                else if (NodeType.IsServiceSettingGroupsSGEdit(pNode))
+                else if (dallevik61850.NodeType.IsServiceSettingGroupsSGEdit(pNode))
                 {
                     value = new ServiceSettingGroupsSGEdit();
                 }
-                else if (NodeType.IsServiceSettingGroupsConfSG(pNode))
+                else if (dallevik61850.NodeType.IsServiceSettingGroupsConfSG(pNode))
                 {
                     value = new ServiceSettingGroupsConfSG();
                 }
-                else if (NodeType.IsXMLAnyElement(pNode))
+                else if (dallevik61850.NodeType.IsXMLAnyElement(pNode))
                 {
                     value = new XMLAnyElement();
                 }
@@ -456,10 +456,9 @@ namespace DALLEVIK.i61850.Common
         {
             using (msclr.@lock l = new msclr.@lock(m_objectMap))
             {
-                // Each wrapper is disposed while the enumeration is still running; if a Dispose
-                // call removes entries from this map, the enumerator throws, so the map is only
-                // emptied in one go afterwards.
-                foreach (KeyValuePair<IntPtr, Object> kvp in m_objectMap)
+                // The wrappers are disposed from a copy of the map, because a node's Dispose
+                // removes its children from the map; the map is emptied in one go afterwards.
+                foreach (KeyValuePair<IntPtr, Object> kvp in new List<KeyValuePair<IntPtr, Object>>(m_objectMap))
                 {
                     IDisposable disp = kvp.Value as IDisposable;
                     if (disp != null)

@@ -58,7 +58,7 @@ namespace DALLEVIK.i61850.Common
         /// <summary>A wrapped dallevik61850::Quality.</summary>
         internal dallevik61850.Quality* m_quality;
         /// <summary>Character String to be presented to user.</summary>
-        internal dallevik.DallevikString* m_strValue;
+        internal dallevik.NativeBuffer* m_strValue;
 
         #region Dispose
 

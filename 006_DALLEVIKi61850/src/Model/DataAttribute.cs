@@ -40,9 +40,9 @@ namespace DALLEVIK.i61850.Model
         private ServerControlPoint m_serverControlPoint;
 
         /// <summary>Optimized data member to avoid temporary during call to GetName.</summary>
-        private dallevik.DallevikString* m_fullMMSName;
+        private dallevik.NativeBuffer* m_fullMMSName;
         /// <summary>Character String to be presented to user.</summary>
-        private dallevik.DallevikString* m_strValue;
+        private dallevik.NativeBuffer* m_strValue;
         /// <summary>Check if the data attribute should write its value
         /// to the server when the value is changed on the client.</summary>
         private bool m_autoWrite;
@@ -141,7 +141,7 @@ namespace DALLEVIK.i61850.Model
 
                 // An 8-byte native string header is allocated and then set to an empty buffer with
                 // the same length word that CleanupSelf writes back, so the two must stay matched.
-                dallevik.DallevikString* pStrValue = (dallevik.DallevikString*)NativeMethods.New(8u);
+                dallevik.NativeBuffer* pStrValue = (dallevik.NativeBuffer*)NativeMethods.New(8u);
                 if (pStrValue != null)
                 {
                     *(int*)pStrValue = 0;
@@ -169,7 +169,7 @@ namespace DALLEVIK.i61850.Model
             // Do our own managed pointers.
             if (m_fullMMSName != null)
             {
-                dallevik.DallevikString* pFullName = m_fullMMSName;
+                dallevik.NativeBuffer* pFullName = m_fullMMSName;
                 // The first word of the header holds the buffer handle; zero means no buffer was
                 // ever allocated, so Free is skipped.
                 uint fullNameBuffer = (uint)(*(int*)pFullName);
@@ -187,7 +187,7 @@ namespace DALLEVIK.i61850.Model
             // Do our own managed pointers.
             if (m_strValue != null)
             {
-                dallevik.DallevikString* pStrValue = m_strValue;
+                dallevik.NativeBuffer* pStrValue = m_strValue;
                 uint strValueBuffer = (uint)(*(int*)pStrValue);
                 if (strValueBuffer != 0u)
                 {

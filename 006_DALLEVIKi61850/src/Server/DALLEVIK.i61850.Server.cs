@@ -6,7 +6,6 @@ using System.Runtime.Remoting;
 
 using DALLEVIK.i61850.Common;
 using DALLEVIK.i61850.Model;
-using DALLEVIK.Diagnostics;
 
 namespace DALLEVIK.i61850.Server
 {

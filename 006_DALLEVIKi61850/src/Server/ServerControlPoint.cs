@@ -21,7 +21,7 @@ namespace DALLEVIK.i61850.Server
         /// does not own it.
         /// </summary>
         private ObjectManager m_objMgr;
-        private dallevik.DallevikString* m_fullName;
+        private dallevik.NativeBuffer* m_fullName;
 
         #region ServerControlPointEnums
         /// <summary>The control update control bits.</summary>

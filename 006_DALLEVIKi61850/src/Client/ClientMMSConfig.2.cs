@@ -1,0 +1,28 @@
+namespace DALLEVIK.i61850.Client
+{
+    public unsafe partial class ClientMMSConfig
+    {
+        internal ClientMMSConfig(dallevik61850.ClientMMSConfig* native)
+        {
+            m_clientMMSConfig = native;
+            m_free = false;
+        }
+
+        private void ___eClientMMSConfig()
+        {
+            ___eClientMMSConfig0();
+        }
+
+        /// <summary>
+        /// The native object is freed only when this wrapper owns it.
+        /// </summary>
+        private void ___eClientMMSConfig0()
+        {
+            if (m_free)
+            {
+                NativeMethods.Delete(m_clientMMSConfig);
+            }
+            m_clientMMSConfig = null;
+        }
+    }
+}

@@ -1,0 +1,28 @@
+namespace DALLEVIK.i61850.Common
+{
+    public unsafe partial class EthernetAdapterConfig
+    {
+        internal EthernetAdapterConfig(dallevik61850.EthernetAdapterConfig* native)
+        {
+            m_ethernetAdapter = native;
+            m_free = false;
+        }
+
+        private void ___eEthernetAdapterConfig()
+        {
+            ___eEthernetAdapterConfig0();
+        }
+
+        /// <summary>
+        /// The native object is freed only when this wrapper owns it.
+        /// </summary>
+        private void ___eEthernetAdapterConfig0()
+        {
+            if (m_free)
+            {
+                NativeMethods.Delete(m_ethernetAdapter);
+            }
+            m_ethernetAdapter = null;
+        }
+    }
+}
