@@ -140,7 +140,7 @@ namespace DPTS.Tests
             Assert.NotSame(node, manager.GetObject(ln));
             Assert.NotSame(attribute, manager.GetObject(da));
             Assert.Same(device, manager.GetObject(ld));
-            Node dataObject = device.Children[0].Children[0];
+            Node dataObject = ((Node)manager.GetObject(ln)).Children[0];
             manager.Dispose();
             Assert.True(dataObject.GetNode() == null);
             NativeMethods.DeleteNode(ld);
@@ -249,7 +249,10 @@ namespace DPTS.Tests
             var test = new TestClient();
             var server = new Server();
 
-            Assert.True(client.GetConnection() != null && client.ObjMngr != null && client.Configuration != null);
+            IntPtr[] connections = { (IntPtr)client.GetConnection(), (IntPtr)test.GetConnection(), (IntPtr)server.GetConnection() };
+            var configuration = client.Configuration;
+            Add(NodeKind.LogicalDevice, "LD1", NativeMethods.GetModel(client.GetConnection()));
+            Node device = client.Model.Children[0];
             Assert.NotNull(server.Configuration.AuthStrongSecurityConfig);
             client.EnableTPLogging = true;
             Assert.True(client.EnableTPLogging);
@@ -261,8 +264,11 @@ namespace DPTS.Tests
             client.Dispose();
             server.Dispose();
             client.Dispose();
-            Assert.True(test.GetConnection() == null && client.GetConnection() == null && server.GetConnection() == null);
-            Assert.Null(client.Configuration);
+            foreach (IntPtr connection in connections)
+            {
+                Assert.Throws<InvalidOperationException>(() => NativeMethods.Delete((void*)connection));
+            }
+            Assert.True(configuration.m_clientConfig == null && device.GetNode() == null);
             Assert.False(client.EnableTPLogging);
         }
 

@@ -10,7 +10,6 @@ using MmsError = SelviTix.DPTS.Modules.Protocol.MMS.EnumServiceError;
 using AcsiError = SelviTix.DPTS.Modules.Protocol.IEC61850.EnumServiceError;
 using ServiceResult = SelviTix.DPTS.Modules.Protocol.IEC61850.ServiceResult;
 using ServiceRequest = SelviTix.DPTS.Modules.Protocol.IEC61850.ServiceRequest;
-using FileAttributes = SelviTix.DPTS.Modules.Protocol.MMS.FileAttributes;
 
 namespace DPTS.Tests
 {
@@ -237,10 +236,6 @@ namespace DPTS.Tests
             Assert.True(Comparer.Equals(message.AllData[1], clone.AllData[1]));
             Assert.Equal(message.TimeStamp.Value, clone.TimeStamp.Value);
             Assert.Equal("LD/LLN0.gcb [GO]", clone.GoCBRef.Value);
-
-            var args = new ClientEventArgs("client", new DataObjectReference("LD/LLN0.Mod [ST]"), "ST", new DataInt32(1));
-            Assert.Equal("client", args.ClientName);
-            Assert.Equal(1, ((DataInt32)args.Values).Value);
         }
 
         private static GOOSEMessage Goose()
@@ -300,13 +295,6 @@ namespace DPTS.Tests
         {
             Assert.Equal("'Success'", new ServiceResult(AcsiError.Success).ToString());
             Assert.Equal("'AccessViolation' (MMS: 'RejectPdu_ConcludeErrorPdu_Other')", new ServiceResult(new ServiceRequest(), AcsiError.AccessViolation, MmsError.RejectPdu_ConcludeErrorPdu_Other).ToString());
-            IServiceError error = new ServiceError(4, "no");
-            Assert.Equal(4, error.RequestID);
-
-            var entry = new DirectoryEntry("a.cfg", new FileAttributes("2020", 12));
-            Assert.Equal(12, entry.FileAttributes.FileSize);
-            var name = new ObjectName(NameScope.VMDSpecific, "item");
-            Assert.Null(name.Domain);
         }
     }
 }

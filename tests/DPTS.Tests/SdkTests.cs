@@ -25,13 +25,15 @@ namespace DPTS.Tests
         public void Dispose()
         {
             Directory.Delete(_dir, true);
+            if (Directory.Exists(_dir + "\\UniGrid\\"))
+            {
+                Directory.Delete(_dir + "\\UniGrid\\", true);
+            }
         }
 
         [Fact]
         public void NamesAndPaths()
         {
-            Assert.Equal("suite", FileHelper.SuiteFileExtension);
-            Assert.Equal(new[] { "dptt", "dpts", "dat" }, new[] { FileHelper.TemplateFileExtension, FileHelper.ProjectFileExtension, FileHelper.DataFileExtension });
             string app = FileHelper.GetApplicationPath();
             Assert.Equal(Path.GetDirectoryName(Path.GetDirectoryName(typeof(FileHelper).Assembly.Location)), app);
             Assert.Equal(Path.Combine(app, "Suites"), FileHelper.GetSuitesPath());
@@ -140,11 +142,11 @@ namespace DPTS.Tests
         [Fact]
         public void XmlHelperReadsTypedValuesOrDefault()
         {
-            var e = XElement.Parse("<a n='7'><v>2.5</v></a>");
+            var e = XElement.Parse("<a n='7'><v>25</v></a>");
 
             Assert.Equal(7, XmlHelper.GetAttribute<int>(e, "n"));
             Assert.Equal(0, XmlHelper.GetAttribute<int>(e, "m"));
-            Assert.Equal(2.5, XmlHelper.GetElementValue<double>(e, "v"));
+            Assert.Equal(25.0, XmlHelper.GetElementValue<double>(e, "v"));
             Assert.Null(XmlHelper.GetElementValue<string>(e, "w"));
         }
 

@@ -16,6 +16,10 @@ namespace DALLEVIK.i61850.Common
         /// </summary>
         public void UTCNow()
         {
+            if (m_dallevikDateTime == null)
+            {
+                throw new System.Exception("Failed to UTCNow dallevik61850::DateTime is NULL");
+            }
             System.DateTime now = System.DateTime.UtcNow;
             NativeMethods.SetYear(m_dallevikDateTime, (uint)now.Year);
             NativeMethods.SetMonth(m_dallevikDateTime, (uint)now.Month);
@@ -30,6 +34,10 @@ namespace DALLEVIK.i61850.Common
         /// </summary>
         public string AsString(bool withDate)
         {
+            if (m_dallevikDateTime == null)
+            {
+                throw new System.Exception("Failed to AsString dallevik61850::DateTime is NULL");
+            }
             string time = string.Format("{0:D2}:{1:D2}:{2:D2}", NativeMethods.GetHour(m_dallevikDateTime),
                 NativeMethods.GetMinute(m_dallevikDateTime), NativeMethods.GetSecond(m_dallevikDateTime));
             if (!withDate)
