@@ -57,9 +57,10 @@ namespace SelviTix.DPTS.Modules.Protocol.IEC61850
             visitor.VisitingDataEnumerated(this);
         }
 
+        // A shallow copy keeps the subclass, e.g. DataHealth or DataError.
         public override object Clone()
         {
-            return new DataEnumerated(Value);
+            return MemberwiseClone();
         }
     }
 

@@ -21,14 +21,14 @@ namespace SelviTix.DPTS.Modules.Protocol.IEC61850
         }
 
         /// <summary>
-        /// Equal references give -8. A null argument gives -1 and a foreign type -2. Other cases
-        /// give 0 or less, with -1 for an FC mismatch and -4 for a type mismatch.
+        /// Equal references give 0 and a null argument 1; a foreign type gives -2. Otherwise the
+        /// path weighs 8, the type 4 and the FC 1, each signed, so the path orders first.
         /// </summary>
         public int CompareTo(object obj)
         {
             if (obj == null)
             {
-                return -1;
+                return 1;
             }
             if (!(obj is DataObjectReference))
             {
@@ -41,7 +41,7 @@ namespace SelviTix.DPTS.Modules.Protocol.IEC61850
             {
                 if (!string.IsNullOrEmpty(this.FunctionalConstraint) && string.IsNullOrEmpty(reference.FunctionalConstraint))
                 {
-                    num = -1;
+                    num = 1;
                 }
                 else if (string.IsNullOrEmpty(this.FunctionalConstraint) && !string.IsNullOrEmpty(reference.FunctionalConstraint))
                 {
@@ -50,16 +50,16 @@ namespace SelviTix.DPTS.Modules.Protocol.IEC61850
             }
             else if (!this.FunctionalConstraint.Equals(reference.FunctionalConstraint))
             {
-                num = -1;
+                num = string.CompareOrdinal(this.FunctionalConstraint, reference.FunctionalConstraint) < 0 ? -1 : 1;
             }
             if (this.DataType != reference.DataType)
             {
-                num -= 4;
+                num += this.DataType < reference.DataType ? -4 : 4;
             }
             // Only the path is compared here; the FC was already handled above.
-            if (this.ValueWithoutFC.Equals(reference.ValueWithoutFC))
+            if (!this.ValueWithoutFC.Equals(reference.ValueWithoutFC))
             {
-                num -= 8;
+                num += string.CompareOrdinal(this.ValueWithoutFC, reference.ValueWithoutFC) < 0 ? -8 : 8;
             }
             return num;
         }

@@ -183,9 +183,7 @@ namespace SelviTix.DPTS.Modules.Protocol.IEC61850
             x.GoID = new DataVisibleString129(GoID);
             x.NdsCom = new DataBoolean(NdsCom);
             x.NumDatSetEntries = new DataInt16U(NumDatSetEntries);
-            // Only the ticks are carried over, so the copy's Kind is Unspecified whatever the
-            // source's was.
-            x.Received = new DateTime(Received.Ticks);
+            x.Received = new DateTime(Received.Ticks, Received.Kind);
             x.SimulationFlag = new DataBoolean(SimulationFlag);
             x.SimulationBit = new DataBoolean(SimulationBit);
             x.SqNum = new DataInt32U(SqNum);

@@ -539,6 +539,7 @@ namespace SelviTix.DPTS.Modules.Protocol.IEC61850
         /// GOOSE reference returns the GOOSECB object reference that is obtained from the device file (ICD/CID), It has no meaning in the associate without SCL
         /// </summary>
         /// <returns>Object Reference of GOOSE</returns>
+        [OperationContract]
         ServiceResult GetGoReference();
 
         /// <summary>

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Runtime.Serialization;
 using SelviTix.DPTS.Modules.Protocol.IEC61850;
 using SelviTix.DPTS.Modules.Protocol.IEC61850.Visitors;
@@ -97,10 +98,8 @@ namespace DPTS.Tests
             foreach (Func<DataValue> make in pairs)
             {
                 AssertEqualValues(make(), make());
-                if (!(make() is DataCodedEnum))
-                {
-                    AssertEqualValues(make(), (DataValue)make().Clone());
-                }
+                Assert.IsType(make().GetType(), make().Clone());
+                AssertEqualValues(make(), (DataValue)make().Clone());
             }
         }
 
@@ -169,9 +168,12 @@ namespace DPTS.Tests
             Assert.Equal("LD/LLN0.Mod", remaining.Value);
             Assert.Equal("stVal", reference.InstanceName().Value);
             Assert.Equal(new[] { "LD", "LLN0", "Mod", "stVal" }, Array.ConvertAll(reference.ExplodeAllInstancesNames(), n => n.Value));
-            Assert.Equal(-8, reference.CompareTo(new DataObjectReference("LD/LLN0.Mod.stVal")));
-            Assert.Equal(-9, reference.CompareTo(new DataObjectReference("LD/LLN0.Mod.stVal [ST]")));
+            Assert.Equal(0, reference.CompareTo(new DataObjectReference("LD/LLN0.Mod.stVal")));
+            Assert.Equal(1, reference.CompareTo(null));
             Assert.Equal(-2, reference.CompareTo("LD"));
+            var sorted = new[] { "LD/LLN0.Mod.stVal [ST]", "LD/LLN0.Mod.stVal [MX]", "LD/LLN0.Beh", "LD/LLN0.Mod.stVal" }.Select(r => new DataObjectReference(r)).ToArray();
+            Array.Sort(sorted);
+            Assert.Equal(new[] { "LD/LLN0.Beh", "LD/LLN0.Mod.stVal", "LD/LLN0.Mod.stVal [MX]", "LD/LLN0.Mod.stVal [ST]" }, sorted.Select(r => r.Value));
         }
 
         [Fact]
@@ -294,6 +296,7 @@ namespace DPTS.Tests
         public void ServiceResultsAndMmsTypes()
         {
             Assert.Equal("'Success'", new ServiceResult(AcsiError.Success).ToString());
+            Assert.NotNull(System.ServiceModel.Description.ContractDescription.GetContract(typeof(SelviTix.DPTS.Modules.Protocol.IEC61850.IClient)).Operations.Find("GetGoReference"));
             Assert.Equal("'AccessViolation' (MMS: 'RejectPdu_ConcludeErrorPdu_Other')", new ServiceResult(new ServiceRequest(), AcsiError.AccessViolation, MmsError.RejectPdu_ConcludeErrorPdu_Other).ToString());
         }
     }
