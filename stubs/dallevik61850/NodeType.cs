@@ -10,8 +10,8 @@ namespace dallevik61850
         DataSetMember,
         GOOSEControl,
         LogControl,
-        ClientMmsDevice,
-        ServerMmsDevice,
+        SampledValueControlM,
+        SampledValueControlU,
         LogicalDevice,
         LogicalNode0,
         LogicalNode,
@@ -91,8 +91,8 @@ namespace dallevik61850
         public static bool IsDataSetMember(Node* node) { return node->Kind == NodeKind.DataSetMember; }
         public static bool IsGOOSEControl(Node* node) { return node->Kind == NodeKind.GOOSEControl; }
         public static bool IsLogControl(Node* node) { return node->Kind == NodeKind.LogControl; }
-        public static bool IsClientMmsDevice(Node* node) { return node->Kind == NodeKind.ClientMmsDevice; }
-        public static bool IsServerMmsDevice(Node* node) { return node->Kind == NodeKind.ServerMmsDevice; }
+        public static bool IsSampledValueControlM(Node* node) { return node->Kind == NodeKind.SampledValueControlM; }
+        public static bool IsSampledValueControlU(Node* node) { return node->Kind == NodeKind.SampledValueControlU; }
         public static bool IsLogicalDevice(Node* node) { return node->Kind == NodeKind.LogicalDevice; }
         public static bool IsLogicalNode0(Node* node) { return node->Kind == NodeKind.LogicalNode0; }
         public static bool IsLogicalNode(Node* node) { return node->Kind == NodeKind.LogicalNode; }

@@ -117,6 +117,8 @@ namespace DPTS.Tests
                 Assert.IsType<LogicalNode0>(manager.GetObject(ln0));
                 Assert.IsType<Log>(manager.GetObject(log));
                 Assert.IsType<ServiceGOOSE>(manager.GetObject(goose));
+                Assert.IsType<SampledValueControl>(manager.GetObject(Add(NodeKind.SampledValueControlM, "MSVCB01", ln0)));
+                Assert.IsType<SampledValueControl>(manager.GetObject(Add(NodeKind.SampledValueControlU, "USVCB01", ln0)));
                 Assert.Same(manager.GetObject(ln0), manager.GetObject(ln0));
                 Assert.Null(manager.GetObject(null));
                 Assert.Throws<Exception>(() => manager.GetObject(odd));
@@ -143,6 +145,7 @@ namespace DPTS.Tests
             Node dataObject = ((Node)manager.GetObject(ln)).Children[0];
             manager.Dispose();
             Assert.True(dataObject.GetNode() == null);
+            manager.Remove(device);
             NativeMethods.DeleteNode(ld);
         }
 

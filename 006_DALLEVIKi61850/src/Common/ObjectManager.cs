@@ -79,8 +79,8 @@ namespace DALLEVIK.i61850.Common
                 {
                     value = new LogControl();
                 }
-                else if (dallevik61850.NodeType.IsClientMmsDevice(pNode)
-                         || dallevik61850.NodeType.IsServerMmsDevice(pNode))
+                else if (dallevik61850.NodeType.IsSampledValueControlM(pNode)
+                         || dallevik61850.NodeType.IsSampledValueControlU(pNode))
                 {
                     value = new SampledValueControl();
                 }
@@ -388,16 +388,14 @@ namespace DALLEVIK.i61850.Common
         /// <param name="node">The node to remove, must be a valid reference to a wrapper object</param>
         public virtual void Remove(Node node)
         {
-            // The lock is taken on the map before the null check, so a Remove after Destroy has
-            // set the map to null will fail when the lock is built instead of returning at the
-            // null check below.
+            // A Remove after Destroy has set the map to null returns before the lock is built.
+            if (m_objectMap == null)
+            {
+                return;
+            }
             using (msclr.@lock l = new msclr.@lock(m_objectMap))
             {
                 if (node == null)
-                {
-                    return;
-                }
-                if (m_objectMap == null)
                 {
                     return;
                 }
