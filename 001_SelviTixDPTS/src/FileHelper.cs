@@ -287,22 +287,23 @@ namespace SelviTix.DPTS
         /// <param name="fileName">Full path to the filename.</param>
         public static byte[] ReadAllBytesFromStorage(string fileName)
         {
-            IsolatedStorageFile isf = IsolatedStorageFile.GetStore(IsolatedStorageScope.User | IsolatedStorageScope.Assembly, null, null);
-
-            if (isf.FileExists(fileName))
+            using (IsolatedStorageFile isf = IsolatedStorageFile.GetStore(IsolatedStorageScope.User | IsolatedStorageScope.Assembly, null, null))
             {
-                using (IsolatedStorageFileStream isfs = new IsolatedStorageFileStream(fileName, FileMode.Open, isf))
+                if (isf.FileExists(fileName))
                 {
-                    byte[] buffer = new byte[isfs.Length];
-                    // The length is cast to int, so the file must fit in one array.
-                    isfs.Read(buffer, 0, (int)isfs.Length);
+                    using (IsolatedStorageFileStream isfs = new IsolatedStorageFileStream(fileName, FileMode.Open, isf))
+                    {
+                        byte[] buffer = new byte[isfs.Length];
+                        // The length is cast to int, so the file must fit in one array.
+                        isfs.Read(buffer, 0, (int)isfs.Length);
 
-                    return buffer;
+                        return buffer;
+                    }
                 }
-            }
-            else
-            {
-                throw new FileNotFoundException("File not found!", fileName);
+                else
+                {
+                    throw new FileNotFoundException("File not found!", fileName);
+                }
             }
         }
 

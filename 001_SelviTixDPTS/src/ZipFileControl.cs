@@ -71,6 +71,7 @@ namespace SelviTix.DPTS
                     zipFile.IsStreamOwner = true; // Makes close also shut the underlying stream
                     zipFile.Close();
                 }
+                store.Dispose();
             }
             // No matching entry means the method throws FileNotFoundException, never returns null.
             if (returnStream != null)
@@ -124,9 +125,8 @@ namespace SelviTix.DPTS
                 zipStream.PutNextEntry(suiteEntry);
 
                 // Write the source to the file in the archive 
-                byte[] suiteBytes = System.Text.Encoding.Default.GetBytes(doc.ToString());
-                // The bytes use the machine's default code page, so reading on another locale can
-                // change non-ASCII characters.
+                // UTF-8, as the readers of suite.xml expect, whatever the machine's code page.
+                byte[] suiteBytes = System.Text.Encoding.UTF8.GetBytes(doc.ToString());
                 zipStream.Write(suiteBytes, 0, suiteBytes.Length);
 
                 // Write all scripts in the directory 'script'

@@ -68,7 +68,7 @@ namespace DPTS.Tests
         private string WriteSuite(bool flag)
         {
             string file = Path.Combine(_dir, "s.suite");
-            var doc = new XDocument(new XElement("suite", new XAttribute("IsPeldatiaSuite", flag)));
+            var doc = new XDocument(new XElement("suite", new XAttribute("IsPeldatiaSuite", flag), new XAttribute("Name", "Pr\u00fcfung")));
             ZipFileControl.ZipSuite(file, new Dictionary<string, byte[]> { { "Test1", Encoding.UTF8.GetBytes("class A {}") } }, doc);
             return file;
         }
@@ -80,6 +80,7 @@ namespace DPTS.Tests
 
             Assert.True(FileHelper.CheckIfSuiteIsPeldatiaSuite(file));
             Assert.Equal("class A {}", ZipFileControl.ReadFileAsString("Test1.cs", file));
+            Assert.Contains("Pr\u00fcfung", ZipFileControl.ReadFileAsString("suite.xml", file));
             Assert.Equal("class A {}", Encoding.UTF8.GetString(FileHelper.ReadAllBytesFromStorage("Test1.cs")));
             Assert.False(FileHelper.CheckIfSuiteIsPeldatiaSuite(WriteSuite(false)));
         }
