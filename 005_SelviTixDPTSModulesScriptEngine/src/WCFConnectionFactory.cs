@@ -20,14 +20,15 @@ namespace SelviTix.DPTS.Modules.ScriptEngine
         private const string WCF_BASE_ADDRESS = "net.pipe://localhost//DPTS//";
 
         /// <summary>
-        /// The channel factory is never closed or kept here, and the caller owns the returned
-        /// channel; the long operation timeout allows slow equipment calls to finish.
+        /// The caller owns the returned channel, and closing it closes its channel factory too;
+        /// the long operation timeout allows slow equipment calls to finish.
         /// </summary>
         public static T GetProxy<T>()
         {
             var pipeFactory = new ChannelFactory<T>(NewNamedPipeBinding(), new EndpointAddress(GetFullAddress(typeof(T))));
             var pipeProxy = pipeFactory.CreateChannel();
             ((IContextChannel)pipeProxy).OperationTimeout = TimeSpan.FromMinutes(120);
+            ((IContextChannel)pipeProxy).Closed += (sender, e) => pipeFactory.Close();
 
             return pipeProxy;
         }
