@@ -35,33 +35,33 @@ namespace SelviTix.DPTS.Modules.Protocol.IEC61850
                 return -2;
             }
             DataObjectReference reference = obj as DataObjectReference;
-            int num = 0;
+            int order = 0;
             // An FC present on just one side counts as a mismatch; both empty counts as a match.
             if (string.IsNullOrEmpty(this.FunctionalConstraint) || string.IsNullOrEmpty(reference.FunctionalConstraint))
             {
                 if (!string.IsNullOrEmpty(this.FunctionalConstraint) && string.IsNullOrEmpty(reference.FunctionalConstraint))
                 {
-                    num = 1;
+                    order = 1;
                 }
                 else if (string.IsNullOrEmpty(this.FunctionalConstraint) && !string.IsNullOrEmpty(reference.FunctionalConstraint))
                 {
-                    num = -1;
+                    order = -1;
                 }
             }
             else if (!this.FunctionalConstraint.Equals(reference.FunctionalConstraint))
             {
-                num = string.CompareOrdinal(this.FunctionalConstraint, reference.FunctionalConstraint) < 0 ? -1 : 1;
+                order = string.CompareOrdinal(this.FunctionalConstraint, reference.FunctionalConstraint) < 0 ? -1 : 1;
             }
             if (this.DataType != reference.DataType)
             {
-                num += this.DataType < reference.DataType ? -4 : 4;
+                order += this.DataType < reference.DataType ? -4 : 4;
             }
             // Only the path is compared here; the FC was already handled above.
             if (!this.ValueWithoutFC.Equals(reference.ValueWithoutFC))
             {
-                num += string.CompareOrdinal(this.ValueWithoutFC, reference.ValueWithoutFC) < 0 ? -8 : 8;
+                order += string.CompareOrdinal(this.ValueWithoutFC, reference.ValueWithoutFC) < 0 ? -8 : 8;
             }
-            return num;
+            return order;
         }
 
         public DataObjectReference()

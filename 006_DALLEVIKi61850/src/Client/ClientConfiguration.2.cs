@@ -14,19 +14,19 @@ namespace DALLEVIK.i61850.Client
             m_clientSevenLayerAddress = new ClientSevenLayerAddress(&native->Address);
         }
 
-        private void ___eClientConfiguration()
+        private void ReleaseManaged()
         {
             m_strongSecurityConfig.Dispose();
             m_ethernetAdapterConfig.Dispose();
             m_clientMMSConfig.Dispose();
             m_clientSevenLayerAddress.Dispose();
-            ___eClientConfiguration0();
+            ReleaseNative();
         }
 
         /// <summary>
         /// The native object is freed only when this wrapper owns it.
         /// </summary>
-        private void ___eClientConfiguration0()
+        private void ReleaseNative()
         {
             if (m_free)
             {

@@ -34,11 +34,11 @@ namespace DALLEVIK.i61850.Client
         {
             if (disposing)
             {
-                ___eClientConfiguration();
+                ReleaseManaged();
             }
             else
             {
-                ___eClientConfiguration0();
+                ReleaseNative();
             }
         }
 

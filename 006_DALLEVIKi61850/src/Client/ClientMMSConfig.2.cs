@@ -8,15 +8,15 @@ namespace DALLEVIK.i61850.Client
             m_free = false;
         }
 
-        private void ___eClientMMSConfig()
+        private void ReleaseManaged()
         {
-            ___eClientMMSConfig0();
+            ReleaseNative();
         }
 
         /// <summary>
         /// The native object is freed only when this wrapper owns it.
         /// </summary>
-        private void ___eClientMMSConfig0()
+        private void ReleaseNative()
         {
             if (m_free)
             {

@@ -25,11 +25,11 @@ namespace DALLEVIK.i61850.Client
         {
             if (disposing)
             {
-                ___eClientMMSConfig();
+                ReleaseManaged();
             }
             else
             {
-                ___eClientMMSConfig0();
+                ReleaseNative();
             }
         }
 

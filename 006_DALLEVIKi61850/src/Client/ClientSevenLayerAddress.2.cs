@@ -50,15 +50,15 @@ namespace DALLEVIK.i61850.Client
             set { NativeMethods.SetText(m_clientAddress->TSelector, 32, value); }
         }
 
-        private void ___eClientSevenLayerAddress()
+        private void ReleaseManaged()
         {
-            ___eClientSevenLayerAddress0();
+            ReleaseNative();
         }
 
         /// <summary>
         /// The native object is freed only when this wrapper owns it.
         /// </summary>
-        private void ___eClientSevenLayerAddress0()
+        private void ReleaseNative()
         {
             if (m_free)
             {

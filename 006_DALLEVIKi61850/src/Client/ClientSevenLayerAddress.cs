@@ -71,11 +71,11 @@ namespace DALLEVIK.i61850.Client
         {
             if (disposing)
             {
-                ___eClientSevenLayerAddress();
+                ReleaseManaged();
             }
             else
             {
-                ___eClientSevenLayerAddress0();
+                ReleaseNative();
             }
         }
 

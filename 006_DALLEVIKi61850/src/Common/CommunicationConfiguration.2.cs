@@ -2,7 +2,7 @@ namespace DALLEVIK.i61850.Common
 {
     public partial class CommunicationConfiguration
     {
-        private void ___eCommunicationConfiguration()
+        private void ReleaseManaged()
         {
             m_addressPairs = null;
         }

@@ -50,7 +50,7 @@ namespace DALLEVIK.i61850.Common
         {
             if (disposing)
             {
-                ___eCommunicationConfiguration();
+                ReleaseManaged();
             }
         }
 

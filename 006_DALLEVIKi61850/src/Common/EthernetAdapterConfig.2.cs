@@ -8,15 +8,15 @@ namespace DALLEVIK.i61850.Common
             m_free = false;
         }
 
-        private void ___eEthernetAdapterConfig()
+        private void ReleaseManaged()
         {
-            ___eEthernetAdapterConfig0();
+            ReleaseNative();
         }
 
         /// <summary>
         /// The native object is freed only when this wrapper owns it.
         /// </summary>
-        private void ___eEthernetAdapterConfig0()
+        private void ReleaseNative()
         {
             if (m_free)
             {

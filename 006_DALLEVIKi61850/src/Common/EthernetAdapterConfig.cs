@@ -36,11 +36,11 @@ namespace DALLEVIK.i61850.Common
         {
             if (disposing)
             {
-                ___eEthernetAdapterConfig();
+                ReleaseManaged();
             }
             else
             {
-                ___eEthernetAdapterConfig0();
+                ReleaseNative();
             }
         }
 

@@ -6,7 +6,7 @@ namespace DALLEVIK.i61850.Common
         /// Frees the sample data this instance allocated; the sampled value itself belongs to the
         /// stack.
         /// </summary>
-        private void ___eSampledValueLE0()
+        private void ReleaseNative()
         {
             if (m_dallevikSampledData != null)
             {

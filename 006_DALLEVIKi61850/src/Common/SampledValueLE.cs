@@ -48,9 +48,9 @@ namespace DALLEVIK.i61850.Common
             this.m_dallevikSampledData = sampleData;
         }
 
-        private void ___eSampledValueLE()
+        private void ReleaseManaged()
         {
-            ___eSampledValueLE0();
+            ReleaseNative();
         }
 
         /// <summary>
@@ -64,19 +64,19 @@ namespace DALLEVIK.i61850.Common
         }
 
         /// <summary>
-        /// Both branches end in the same cleanup, because ___eSampledValueLE only forwards to
-        /// ___eSampledValueLE0.
+        /// Both branches end in the same cleanup, because ReleaseManaged only forwards to
+        /// ReleaseNative.
         /// </summary>
         [HandleProcessCorruptedStateExceptions]
         protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
         {
             if (disposing)
             {
-                ___eSampledValueLE();
+                ReleaseManaged();
             }
             else
             {
-                ___eSampledValueLE0();
+                ReleaseNative();
             }
         }
 

@@ -7,7 +7,7 @@ namespace DALLEVIK.i61850.Common
     public class StrongSecurityConfig : IDisposable
     {
         /// <summary>
-        /// Native config passed in by the creator. ___eStrongSecurityConfig is empty, so Dispose
+        /// Native config passed in by the creator. ReleaseManaged is empty, so Dispose
         /// never releases this pointer.
         /// </summary>
         private unsafe dallevik61850.StrongSecurityConfig* m_security;
@@ -81,11 +81,11 @@ namespace DALLEVIK.i61850.Common
         {
             if (disposing)
             {
-                ___eStrongSecurityConfig();
+                ReleaseManaged();
             }
         }
 
-        private void ___eStrongSecurityConfig()
+        private void ReleaseManaged()
         {
         }
 

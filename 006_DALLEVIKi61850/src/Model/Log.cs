@@ -133,7 +133,7 @@ namespace DALLEVIK.i61850.Model
             {
                 if (disposing)
                 {
-                    ___eLogDataNode();
+                    ReleaseManaged();
                 }
             }
 
@@ -141,7 +141,7 @@ namespace DALLEVIK.i61850.Model
             /// List&lt;T&gt; does not implement IDisposable, so the as-casts give null and children
             /// are only detached, not disposed. After this runs, Children returns null.
             /// </summary>
-            private void ___eLogDataNode()
+            private void ReleaseManaged()
             {
                 {
                     List<LogDataNode> child = m_children;

@@ -25,7 +25,7 @@ namespace DALLEVIK.i61850.Model
             {
                 try
                 {
-                    ___eLogicalNode();
+                    ReleaseManaged();
                 }
                 finally
                 {
@@ -38,7 +38,7 @@ namespace DALLEVIK.i61850.Model
             }
         }
 
-        private void ___eLogicalNode()
+        private void ReleaseManaged()
         {
         }
     }

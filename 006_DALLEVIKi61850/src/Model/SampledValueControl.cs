@@ -35,7 +35,7 @@ namespace DALLEVIK.i61850.Model
                 // throws.
                 try
                 {
-                    ___eSample();
+                    ReleaseManaged();
                 }
                 finally
                 {
@@ -46,7 +46,7 @@ namespace DALLEVIK.i61850.Model
             {
                 try
                 {
-                    ___eControl();
+                    ReleaseNative();
                 }
                 finally
                 {
@@ -55,11 +55,11 @@ namespace DALLEVIK.i61850.Model
             }
         }
 
-        private void ___eControl()
+        private void ReleaseNative()
         {
         }
 
-        private void ___eSample()
+        private void ReleaseManaged()
         {
             // The field is nulled after disposal, so a repeated Dispose does not dispose the
             // wrapper twice.
@@ -75,15 +75,15 @@ namespace DALLEVIK.i61850.Model
         /// </summary>
         internal SampledValueControl()
         {
-            bool flag = false;
+            bool constructed = false;
             try
             {
                 this.m_sampledLE = new SampledValueLE();
-                flag = true;
+                constructed = true;
             }
             finally
             {
-                if (!flag)
+                if (!constructed)
                 {
                     base.Dispose(true);
                 }

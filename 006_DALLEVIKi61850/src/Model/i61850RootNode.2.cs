@@ -17,7 +17,7 @@ namespace DALLEVIK.i61850.Model
             Monitor.Exit(this);
         }
 
-        private void ___ei61850RootNode()
+        private void ReleaseManaged()
         {
             m_connection = null;
         }

@@ -57,7 +57,7 @@ namespace DALLEVIK.i61850.Model
             {
                 try
                 {
-                    ___ei61850RootNode();
+                    ReleaseManaged();
                 }
                 finally
                 {
