@@ -681,13 +681,11 @@ namespace DALLEVIK.i61850
             {
                 [return: MarshalAs(UnmanagedType.U1)] get
                 {
-                    dallevik61850.ConnectionBase* m_connectionBase = this.m_connectionBase;
                     return m_connectionBase != null && NativeMethods.GetEnableTPLogging(m_connectionBase);
                 }
 
                 [param: MarshalAs(UnmanagedType.U1)] set
                 {
-                    dallevik61850.ConnectionBase* m_connectionBase = this.m_connectionBase;
                     if (m_connectionBase != null)
                     {
                         NativeMethods.SetEnableTPLogging(m_connectionBase, value);
@@ -763,27 +761,25 @@ namespace DALLEVIK.i61850
             /// Only logical devices whose ExternRefType is None are listed, and child nodes of
             /// other types are skipped.
             /// </summary>
-            public System.Collections.Generic.List<string> DeviceNames
+            public List<string> DeviceNames
             {
                 get
                 {
-                    int num;
-                    Node node;
-                    System.Collections.Generic.List<string> Names = new System.Collections.Generic.List<string>();
-                    num = 0;
+                    List<string> names = new List<string>();
+                    int index = 0;
                     // If Children is null, the result is an empty list rather than an exception.
                     if (this.Model.Children != null)
                     {
                         // Count is read again on every pass, so the loop follows the current size
                         // of the collection.
-                        while (num < this.Model.Children.Count)
+                        while (index < this.Model.Children.Count)
                         {
-                            node = this.Model.Children[num];
-                            if (node is DALLEVIK.i61850.Model.LogicalDevice && (node as DALLEVIK.i61850.Model.LogicalDevice).ExternRefType == Node.ExtRefType.None)
+                            Node node = this.Model.Children[index];
+                            if (node is DALLEVIK.i61850.Model.LogicalDevice && node.ExternRefType == Node.ExtRefType.None)
                             {
-                                Names.Add((node as DALLEVIK.i61850.Model.LogicalDevice).FullName);
+                                names.Add(node.FullName);
                             }
-                            num = num + 1;
+                            index = index + 1;
                             // The collection is checked again after each step. If Children becomes
                             // null during the walk, the loop stops with the names gathered so far.
                             if (this.Model.Children == null)
@@ -792,7 +788,7 @@ namespace DALLEVIK.i61850
                             }
                         }
                     }
-                    return Names;
+                    return names;
                 }
             }
 
@@ -811,7 +807,7 @@ namespace DALLEVIK.i61850
                 remove { this.m_pointChangeEvent = (PointChangeDelegate)Delegate.Remove(this.m_pointChangeEvent, value); }
             }
 
-            protected void raise_PointChangeEvent(PointChangeInfo value0)
+            protected void raise_PointChangeEvent(PointChangeInfo info)
             {
                 // The handler list is copied to a local first, so a handler removed on another
                 // thread between the null check and the call cannot cause a null invocation.
@@ -820,7 +816,7 @@ namespace DALLEVIK.i61850
                 {
                     // Handlers run synchronously on the raising thread, in the order they were
                     // added. An exception from one handler stops the rest.
-                    PointChangeEvent(value0);
+                    PointChangeEvent(info);
                 }
             }
 
@@ -1153,7 +1149,7 @@ namespace DALLEVIK.i61850
             public bool ReadPrivate
             {
                 [return: MarshalAs(UnmanagedType.U1)]
-                get { return ((int)this.m_readOpts & 1) != 0; }
+                get { return (this.m_readOpts & ReadOptions.Private) != 0; }
 
                 [param: MarshalAs(UnmanagedType.U1)]
                 set
@@ -1174,7 +1170,7 @@ namespace DALLEVIK.i61850
             public bool ReadText
             {
                 [return: MarshalAs(UnmanagedType.U1)]
-                get { return ((int)this.m_readOpts >> 1 & 1) != 0; }
+                get { return (this.m_readOpts & ReadOptions.Text) != 0; }
 
                 [param: MarshalAs(UnmanagedType.U1)]
                 set
@@ -1193,7 +1189,7 @@ namespace DALLEVIK.i61850
             public bool ReadAnyAttributes
             {
                 [return: MarshalAs(UnmanagedType.U1)]
-                get { return ((int)this.m_readOpts >> 2 & 1) != 0; }
+                get { return (this.m_readOpts & ReadOptions.AnyAttributes) != 0; }
 
                 [param: MarshalAs(UnmanagedType.U1)]
                 set
@@ -1212,7 +1208,7 @@ namespace DALLEVIK.i61850
             public bool ReadDescription
             {
                 [return: MarshalAs(UnmanagedType.U1)]
-                get { return ((int)this.m_readOpts >> 3 & 1) != 0; }
+                get { return (this.m_readOpts & ReadOptions.Description) != 0; }
 
                 [param: MarshalAs(UnmanagedType.U1)]
                 set
@@ -1231,7 +1227,7 @@ namespace DALLEVIK.i61850
             public bool ReadMapToMaster
             {
                 [return: MarshalAs(UnmanagedType.U1)]
-                get { return ((int)this.m_readOpts >> 4 & 1) != 0; }
+                get { return (this.m_readOpts & ReadOptions.MapToMaster) != 0; }
 
                 [param: MarshalAs(UnmanagedType.U1)]
                 set
@@ -1250,7 +1246,7 @@ namespace DALLEVIK.i61850
             public bool RunMode
             {
                 [return: MarshalAs(UnmanagedType.U1)]
-                get { return ((int)this.m_readOpts >> 5 & 1) != 0; }
+                get { return (this.m_readOpts & ReadOptions.RunMode) != 0; }
 
                 [param: MarshalAs(UnmanagedType.U1)]
                 set
@@ -1269,7 +1265,7 @@ namespace DALLEVIK.i61850
             public bool RunModeStealthy
             {
                 [return: MarshalAs(UnmanagedType.U1)]
-                get { return ((int)this.m_readOpts >> 6 & 1) != 0; }
+                get { return (this.m_readOpts & ReadOptions.RunModeStealthy) != 0; }
 
                 [param: MarshalAs(UnmanagedType.U1)]
                 set
@@ -1288,7 +1284,7 @@ namespace DALLEVIK.i61850
             public bool ApplyValKind
             {
                 [return: MarshalAs(UnmanagedType.U1)]
-                get { return ((int)this.m_readOpts >> 7 & 1) != 0; }
+                get { return (this.m_readOpts & ReadOptions.ApplyValKind) != 0; }
 
                 [param: MarshalAs(UnmanagedType.U1)]
                 set
@@ -1340,11 +1336,11 @@ namespace DALLEVIK.i61850
 
             protected DallevikDateTime m_timeStamp;
 
-            protected System.Collections.Generic.List<DALLEVIK.i61850.Model.SCL.ExtRef> m_extRefs;
+            protected List<DALLEVIK.i61850.Model.SCL.ExtRef> m_extRefs;
 
             protected PointChangeValue m_ptValue;
 
-            public System.Collections.Generic.List<DALLEVIK.i61850.Model.SCL.ExtRef> ExtRefs { get { return this.m_extRefs; } }
+            public List<DALLEVIK.i61850.Model.SCL.ExtRef> ExtRefs { get { return this.m_extRefs; } }
 
             public Server Connection { get { return this.m_server; } }
 

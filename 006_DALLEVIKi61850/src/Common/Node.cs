@@ -143,7 +143,7 @@ namespace DALLEVIK.i61850.Common
         {
             // Two wrappers are equal when they wrap the same native address. A null argument
             // throws, and two detached wrappers compare equal because both pointers are null.
-            return ((node.GetNode() == m_pNode) ? true : false);
+            return node.GetNode() == m_pNode;
         }
     #region Implementation
 
