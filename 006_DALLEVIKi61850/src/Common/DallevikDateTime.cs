@@ -4,7 +4,6 @@ using System.Runtime.InteropServices;
 using dallevik;
 
 using dallevik61850;
-using dallevik;
 using msclr;
 
 namespace DALLEVIK.i61850.Common

@@ -77,12 +77,12 @@ namespace DALLEVIK.i61850.Server
 		#endregion Enums
 		#region Events
 		public event ServerOperationalEventDelegate ServerOperationalEventEvent = null;
-		protected void raise_ServerOperationalEventEvent(Server value0, DALLEVIK.i61850.Common.Node value1, ServerOperationalEventType value2, string value3)
+		protected void raise_ServerOperationalEventEvent(Server connection, DALLEVIK.i61850.Common.Node node, ServerOperationalEventType type, string msg)
 		{
 			ServerOperationalEventDelegate serverOperationalEventEvent = ServerOperationalEventEvent;
 			if (serverOperationalEventEvent != null)
 			{
-				serverOperationalEventEvent(value0, value1, value2, value3);
+				serverOperationalEventEvent(connection, node, type, msg);
 			}
 		}
 		
@@ -125,26 +125,26 @@ namespace DALLEVIK.i61850.Server
 			// If several handlers are combined, each one runs in turn, but only the last handler's
 			// return value and its final write to changeReason come back to the caller.
 			if (m_pServerEvalPointChangedEvent != null)
-				return (bool)this.m_pServerEvalPointChangedEvent(server, da, ref changeReason);
+				return this.m_pServerEvalPointChangedEvent(server, da, ref changeReason);
 			else
 				return false;
 		}
 		public event ServerReadPointDelegate ServerReadPointEvent = null;
-		protected void raise_ServerReadPointEvent(Server value0, DataAttribute value1)
+		protected void raise_ServerReadPointEvent(Server server, DataAttribute da)
 		{
 			ServerReadPointDelegate serverReadPointEvent = ServerReadPointEvent;
 			if (serverReadPointEvent != null)
 			{
-				serverReadPointEvent(value0, value1);
+				serverReadPointEvent(server, da);
 			}
 		}
 		public event ClientChangedServerPointDelegate ClientChangedServerPointEvent = null;
-		protected void raise_ClientChangedServerPointEvent(PointChangeInfo value0)
+		protected void raise_ClientChangedServerPointEvent(PointChangeInfo pci)
 		{
 			ClientChangedServerPointDelegate clientChangedServerPointEvent = ClientChangedServerPointEvent;
 			if (clientChangedServerPointEvent != null)
 			{
-				clientChangedServerPointEvent(value0);
+				clientChangedServerPointEvent(pci);
 			}
 		}
 		public event ServerSelectControlDelegate ServerSelectControlEvent
@@ -181,7 +181,7 @@ namespace DALLEVIK.i61850.Server
 		/// </summary>
 		public event ServerDeSelectControlDelegate ServerDeSelectControlEvent = null;
 		[return: MarshalAs(UnmanagedType.U1)]
-		protected bool raise_ServerDeSelectControlEvent(Server value0, ServerControlPoint value1)
+		protected bool raise_ServerDeSelectControlEvent(Server server, ServerControlPoint controlPoint)
 		{
 			// The event is copied to a local first, so a handler removed on another thread between
 			// the null check and the call cannot cause a null invocation. Every field-like raise
@@ -189,7 +189,7 @@ namespace DALLEVIK.i61850.Server
 			ServerDeSelectControlDelegate serverDeSelectControlEvent = ServerDeSelectControlEvent;
 			if (serverDeSelectControlEvent != null)
 			{
-				return serverDeSelectControlEvent(value0, value1);
+				return serverDeSelectControlEvent(server, controlPoint);
 			}
 			return false;
 		}
@@ -244,21 +244,21 @@ namespace DALLEVIK.i61850.Server
 				return true;
 		}
 		public event StartSampledValueLEDelegate StartSampledValueLEEvent = null;
-		protected void raise_StartSampledValueLEEvent(Server value0, SampledValueControl value1, DALLEVIK.i61850.Common.SampledValueLE value2)
+		protected void raise_StartSampledValueLEEvent(Server server, SampledValueControl svc, DALLEVIK.i61850.Common.SampledValueLE sampledLE)
 		{
 			StartSampledValueLEDelegate startSampledValueLEEvent = StartSampledValueLEEvent;
 			if (startSampledValueLEEvent != null)
 			{
-				startSampledValueLEEvent(value0, value1, value2);
+				startSampledValueLEEvent(server, svc, sampledLE);
 			}
 		}
 		public event StopSampledValueLEDelegate StopSampledValueLEEvent = null;
-		protected void raise_StopSampledValueLEEvent(Server value0, SampledValueControl value1, DALLEVIK.i61850.Common.SampledValueLE value2)
+		protected void raise_StopSampledValueLEEvent(Server server, SampledValueControl svc, DALLEVIK.i61850.Common.SampledValueLE sampledLE)
 		{
 			StopSampledValueLEDelegate stopSampledValueLEEvent = StopSampledValueLEEvent;
 			if (stopSampledValueLEEvent != null)
 			{
-				stopSampledValueLEEvent(value0, value1, value2);
+				stopSampledValueLEEvent(server, svc, sampledLE);
 			}
 		}
 		public event ClientConnectingDelegate ClientConnectingEvent
@@ -287,57 +287,57 @@ namespace DALLEVIK.i61850.Server
 				return true;
 		}
 		public event ClientDisconnectedDelegate ClientDisconnectedEvent = null;
-		protected void raise_ClientDisconnectedEvent(Server value0, DALLEVIK.i61850.Common.ClientConnectInfo value1)
+		protected void raise_ClientDisconnectedEvent(Server server, DALLEVIK.i61850.Common.ClientConnectInfo cci)
 		{
 			ClientDisconnectedDelegate clientDisconnectedEvent = ClientDisconnectedEvent;
 			if (clientDisconnectedEvent != null)
 			{
-				clientDisconnectedEvent(value0, value1);
+				clientDisconnectedEvent(server, cci);
 			}
 		}
 		public event ServerDisconnectDelegate ServerDisconnectEvent = null;
-		protected void raise_ServerDisconnectEvent(Server value0)
+		protected void raise_ServerDisconnectEvent(Server server)
 		{
 			ServerDisconnectDelegate serverDisconnectEvent = ServerDisconnectEvent;
 			if (serverDisconnectEvent != null)
 			{
-				serverDisconnectEvent(value0);
+				serverDisconnectEvent(server);
 			}
 		}
 		public event StartExtRefMsgDelegate StartExtRefMsgEvent = null;
-		protected void raise_StartExtRefMsgEvent(ServerExtRefPointChangeInfo value0)
+		protected void raise_StartExtRefMsgEvent(ServerExtRefPointChangeInfo pci)
 		{
 			StartExtRefMsgDelegate startExtRefMsgEvent = StartExtRefMsgEvent;
 			if (startExtRefMsgEvent != null)
 			{
-				startExtRefMsgEvent(value0);
+				startExtRefMsgEvent(pci);
 			}
 		}
 		public event EndExtRefMsgDelegate EndExtRefMsgEvent = null;
-		protected void raise_EndExtRefMsgEvent(ServerExtRefPointChangeInfo value0)
+		protected void raise_EndExtRefMsgEvent(ServerExtRefPointChangeInfo pci)
 		{
 			EndExtRefMsgDelegate endExtRefMsgEvent = EndExtRefMsgEvent;
 			if (endExtRefMsgEvent != null)
 			{
-				endExtRefMsgEvent(value0);
+				endExtRefMsgEvent(pci);
 			}
 		}
 		public event ExtRefPointChangeDelegate ExtRefPointChangeEvent = null;
-		protected void raise_ExtRefPointChangeEvent(ServerExtRefPointChangeInfo value0)
+		protected void raise_ExtRefPointChangeEvent(ServerExtRefPointChangeInfo pci)
 		{
 			ExtRefPointChangeDelegate extRefPointChangeEvent = ExtRefPointChangeEvent;
 			if (extRefPointChangeEvent != null)
 			{
-				extRefPointChangeEvent(value0);
+				extRefPointChangeEvent(pci);
 			}
 		}
 		public event SampledValueDataStreamDelegate SampledValueDataStreamEvent = null;
-		protected void raise_SampledValueDataStreamEvent(Server value0, SampledValueControl value1, List<SampledValueLE.SampleData> value2)
+		protected void raise_SampledValueDataStreamEvent(Server connection, SampledValueControl sampledValueControl, List<SampledValueLE.SampleData> sampledValueData)
 		{
 			SampledValueDataStreamDelegate sampledValueDataStreamEvent = SampledValueDataStreamEvent;
 			if (sampledValueDataStreamEvent != null)
 			{
-				sampledValueDataStreamEvent(value0, value1, value2);
+				sampledValueDataStreamEvent(connection, sampledValueControl, sampledValueData);
 			}
 		}
 		
