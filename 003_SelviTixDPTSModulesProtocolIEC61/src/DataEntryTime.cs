@@ -167,9 +167,7 @@ namespace SelviTix.DPTS.Modules.Protocol.IEC61850
         {
             DateTime now = DateTime.UtcNow;
 
-            // This epoch has no Kind, unlike Epoch(); the day count comes out the same because
-            // Subtract ignores Kind.
-            int daysSinceEpoch = now.Subtract(new DateTime(1984, 1, 1, 0, 0, 0)).Days;
+            int daysSinceEpoch = now.Subtract(Epoch()).Days;
             int milliSecondsSinceMidnight = now.Hour * 3600 * 1000 + now.Minute * 60 * 1000 + now.Second * 1000 + now.Millisecond; 
 
             return new DataEntryTime(daysSinceEpoch, milliSecondsSinceMidnight);
@@ -195,33 +193,33 @@ namespace SelviTix.DPTS.Modules.Protocol.IEC61850
         {
             string str = "";
 
-            DateTime national = Epoch();
+            DateTime dateTime = Epoch();
             // Days are widened to long before scaling by 86400 seconds per day so the product
             // cannot overflow int.
             long nSeconds = ((long)mDaysSinceEpoch) * 86400;
-            national = national.AddSeconds(nSeconds);
-            national = national.AddMilliseconds(mMilliSecondsSinceMidnight);
+            dateTime = dateTime.AddSeconds(nSeconds);
+            dateTime = dateTime.AddMilliseconds(mMilliSecondsSinceMidnight);
 
             if (localTime)
             {
                 // The value is built in UTC; converting to local only changes the text shown.
-                national = national.ToLocalTime();
+                dateTime = dateTime.ToLocalTime();
             }
 
             // FFF drops trailing zero digits of the fraction, so 12:00:00.500 prints as
             // 12:00:00.5.
-            str += national.ToString("yyyy/MM/dd HH:mm:ss.FFF");
+            str += dateTime.ToString("yyyy/MM/dd HH:mm:ss.FFF");
             return str;
         }
 
         public DateTime ValueAsDateTime()
         {
-            DateTime national = Epoch();
+            DateTime dateTime = Epoch();
             long nSeconds = ((long)mDaysSinceEpoch) * 86400;
-            national = national.AddSeconds(nSeconds);
-            national = national.AddMilliseconds(mMilliSecondsSinceMidnight);
+            dateTime = dateTime.AddSeconds(nSeconds);
+            dateTime = dateTime.AddMilliseconds(mMilliSecondsSinceMidnight);
 
-            return national;
+            return dateTime;
         }
         #endregion
 

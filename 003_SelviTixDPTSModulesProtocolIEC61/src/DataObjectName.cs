@@ -30,8 +30,7 @@ namespace SelviTix.DPTS.Modules.Protocol.IEC61850
 
         public static implicit operator DataObjectName(string stdString)
         {
-            DataObjectName objectName = new DataObjectName(stdString);
-            return objectName;
+            return new DataObjectName(stdString);
         }
 
         public static DataObjectName operator +(string normalString, DataObjectName visibleString)

@@ -134,8 +134,7 @@ namespace SelviTix.DPTS.Modules.Protocol.IEC61850
 
         public static implicit operator DataObjectReference(string stdString)
         {
-            DataObjectReference objectReference = new DataObjectReference(stdString);
-            return objectReference;
+            return new DataObjectReference(stdString);
         }
 
         public static implicit operator string(DataObjectReference objectReference)
@@ -225,12 +224,12 @@ namespace SelviTix.DPTS.Modules.Protocol.IEC61850
 
             // Without a '/', the whole path becomes the logical device and the remainder stays
             // empty.
-            string[] numbers = mValue.Split(new char[] { '/' });
-            if (numbers.Length > 1)
+            string[] parts = mValue.Split(new char[] { '/' });
+            if (parts.Length > 1)
             {
-                remainingString = (DataVisibleString129)string.Join("/", numbers, 1, numbers.Length - 1);
+                remainingString = (DataVisibleString129)string.Join("/", parts, 1, parts.Length - 1);
             }
-            return new DataObjectReference(numbers[0]);
+            return new DataObjectReference(parts[0]);
             
         }
 
@@ -252,11 +251,11 @@ namespace SelviTix.DPTS.Modules.Protocol.IEC61850
             {
                 // Splits at the first '.', e.g. "LD/LLN0.Mod.stVal" gives "LD/LLN0" and
                 // "Mod.stVal".
-                string[] numbers = ValueWithoutFC.Split(new char[] { '.' });
-                logicalNodeReference.ValueWithoutFC = numbers[0];
-                if (numbers.Length > 1)
+                string[] parts = ValueWithoutFC.Split(new char[] { '.' });
+                logicalNodeReference.ValueWithoutFC = parts[0];
+                if (parts.Length > 1)
                 {
-                    remainingString.Value = String.Join(".", numbers, 1, numbers.Length - 1);
+                    remainingString.Value = String.Join(".", parts, 1, parts.Length - 1);
                 }
             }
             return logicalNodeReference;
@@ -294,9 +293,8 @@ namespace SelviTix.DPTS.Modules.Protocol.IEC61850
         public DataObjectReference GetLogicalDevice()
         {
             // Without a '/' the whole path is returned as the device.
-            string[] numbers = mValue.Split(new char[] { '/' });
-            DataObjectReference result = new DataObjectReference(numbers[0]);
-            return result;
+            string[] parts = mValue.Split(new char[] { '/' });
+            return new DataObjectReference(parts[0]);
         }
 
         public DataObjectName InstanceName()
@@ -328,13 +326,13 @@ namespace SelviTix.DPTS.Modules.Protocol.IEC61850
             {
                 if (mValue.Contains("/"))
                 {
-                    string[] numbers = mValue.Split(new char[] { '/' });
-                    instancesNames.Add(new DataObjectName(numbers[0]));
+                    string[] parts = mValue.Split(new char[] { '/' });
+                    instancesNames.Add(new DataObjectName(parts[0]));
                     // "LD/LLN0.Mod" gives the names LD, LLN0 and Mod; the FC is not included.
-                    numbers = String.Join("/", numbers, 1, numbers.Length - 1).Split(new char[] { '.' });
-                    foreach (var number in numbers)
+                    parts = String.Join("/", parts, 1, parts.Length - 1).Split(new char[] { '.' });
+                    foreach (var part in parts)
                     {
-                        instancesNames.Add(new DataObjectName(number));
+                        instancesNames.Add(new DataObjectName(part));
                     }
                 }
                 else

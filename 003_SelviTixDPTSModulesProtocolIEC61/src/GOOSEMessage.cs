@@ -160,46 +160,39 @@ namespace SelviTix.DPTS.Modules.Protocol.IEC61850
         /// </summary>
         public object Clone()
         {
-            var x = new GOOSEMessage();
+            var copy = new GOOSEMessage();
             if (Address != null)
             {
-                x.Address = new DataPhyComAddr(Address);
+                copy.Address = new DataPhyComAddr(Address);
             }
-            x.AllData = new List<DataValue>();
+            copy.AllData = new List<DataValue>();
             foreach (var item in AllData)
             {
-                // Holding the element in a dynamic binds Clone at run time against the element's
-                // actual type, so a derived value's own Clone is used rather than one chosen for
-                // DataValue.
-                Type type = item.GetType();
-                dynamic d = Convert.ChangeType(item, type);
-                // Add also binds at run time, so the object returned by Clone must convert to
-                // DataValue.
-                x.AllData.Add(d.Clone());
+                copy.AllData.Add((DataValue)item.Clone());
             }
-            x.ConfRev = new DataInt32U(ConfRev);
-            x.DatSet = new DataObjectReference(DatSet);
-            x.GoCBRef = new DataObjectReference(GoCBRef);
-            x.GoID = new DataVisibleString129(GoID);
-            x.NdsCom = new DataBoolean(NdsCom);
-            x.NumDatSetEntries = new DataInt16U(NumDatSetEntries);
-            x.Received = new DateTime(Received.Ticks, Received.Kind);
-            x.SimulationFlag = new DataBoolean(SimulationFlag);
-            x.SimulationBit = new DataBoolean(SimulationBit);
-            x.SqNum = new DataInt32U(SqNum);
-            x.StNum = new DataInt32U(StNum);
-            x.TimeAllowedToLive = new DataInt32U(TimeAllowedToLive);
-            x.Reserved1 = new DataInt16U(Reserved1);
-            x.Reserved2 = new DataInt16U(Reserved2);
+            copy.ConfRev = new DataInt32U(ConfRev);
+            copy.DatSet = new DataObjectReference(DatSet);
+            copy.GoCBRef = new DataObjectReference(GoCBRef);
+            copy.GoID = new DataVisibleString129(GoID);
+            copy.NdsCom = new DataBoolean(NdsCom);
+            copy.NumDatSetEntries = new DataInt16U(NumDatSetEntries);
+            copy.Received = new DateTime(Received.Ticks, Received.Kind);
+            copy.SimulationFlag = new DataBoolean(SimulationFlag);
+            copy.SimulationBit = new DataBoolean(SimulationBit);
+            copy.SqNum = new DataInt32U(SqNum);
+            copy.StNum = new DataInt32U(StNum);
+            copy.TimeAllowedToLive = new DataInt32U(TimeAllowedToLive);
+            copy.Reserved1 = new DataInt16U(Reserved1);
+            copy.Reserved2 = new DataInt16U(Reserved2);
             if(EtherType != null)
             {
-                x.EtherType = new DataInt16U(EtherType);
+                copy.EtherType = new DataInt16U(EtherType);
             }
             if (TimeStamp != null)
             {
-                x.TimeStamp = new DataTimeStamp(TimeStamp);
+                copy.TimeStamp = new DataTimeStamp(TimeStamp);
             }
-            return x;
+            return copy;
         }
 
         /// <summary>
