@@ -218,7 +218,7 @@ namespace SelviTix.DPTS
                     string fileName = Path.GetFileName(file);
                     // Strips the six characters of ".suite", so "C:\S\demo.suite" gets the key
                     // "demo".
-                    fileName = fileName.Substring(0, fileName.Length - 6);
+                    fileName = fileName.Substring(0, fileName.Length - SuiteFileExtension.Length - 1);
                     suites.Add(fileName, file);
                 }
             }
@@ -240,9 +240,9 @@ namespace SelviTix.DPTS
 
                 // If there are several suite elements, the last one decides. Without any, the
                 // result stays false.
-                foreach (XElement xWindow in xmlSuite.Descendants("suite"))
+                foreach (XElement xSuite in xmlSuite.Descendants("suite"))
                 {
-                    isPeldatiaSuite = XmlHelper.GetAttribute<bool>(xWindow, "IsPeldatiaSuite");
+                    isPeldatiaSuite = XmlHelper.GetAttribute<bool>(xSuite, "IsPeldatiaSuite");
                 }
             }
 
