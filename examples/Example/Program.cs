@@ -34,7 +34,7 @@ namespace Example
 
         private static void Main()
         {
-            // 001: a suite archive written and read back.
+            // SelviTix.DPTS: a suite archive written and read back.
             string suite = Path.Combine(Path.GetTempPath(), "example.suite");
             var scripts = new Dictionary<string, byte[]> { { "Test1", Encoding.UTF8.GetBytes("// test 1") } };
             ZipFileControl.ZipSuite(suite, scripts, new XDocument(new XElement("suite", new XAttribute("IsPeldatiaSuite", true))));
@@ -42,20 +42,21 @@ namespace Example
             Console.WriteLine("Test1.cs: " + ZipFileControl.ReadFileAsString("Test1.cs", suite));
             File.Delete(suite);
 
-            // 003/004: two values compared, and a reference in its MMS forms.
+            // IEC 61850 and MMS: two values compared, and a reference in its MMS forms.
             Console.WriteLine("5 equals 5: " + new DataValueComparer().Equals(new DataInt32(5), new DataInt32(5)));
             var reference = new DataObjectReference("LD1/LLN0.Mod.stVal [ST]");
             Console.WriteLine("MMS string: " + reference.ToMMSString());
             Console.WriteLine("MMS name: " + reference.MmsObjectName.Domain + " / " + reference.MmsObjectName.Item);
 
-            // 005: a host for the script log.
+            // ScriptEngine: a host for the script log.
             var parameters = new DriverParameters { OpenTimeout = 10, CloseTimeout = 10, SendTimeout = 10, ReceiveTimeout = 10, MaxBufferSize = 65536, MaxMessageSize = 65536 };
             ServiceHost host = WCFConnectionFactory.CreateServiceHostWithEndPointOnInstance(new ConsoleLog(), typeof(IScriptLog), parameters);
             host.Open();
             Console.WriteLine("Script log at: " + host.Description.Endpoints[0].Address);
             host.Close();
 
-            // 006 with 002: a model built through the native stand-in, read under the model lock.
+            // DALLEVIK.i61850 with DALLEVIK.Common: a model built through the native stand-in, read
+            // under the model lock.
             using (var client = new Client())
             {
                 dallevik61850.Node* root = NativeMethods.GetModel(client.GetConnection());

@@ -1,6 +1,6 @@
 // Stand-in for the native types of the DALLEVIK 61850 stack, which can't be had here. They are
-// plain unmanaged structs that hold the state the wrapper in 006 reads and writes; a struct that
-// derives from another natively starts with that struct.
+// plain unmanaged structs that hold the state the wrapper in DALLEVIK.i61850 reads and writes; a
+// struct that derives from another natively starts with that struct.
 using System;
 
 namespace dallevik61850
